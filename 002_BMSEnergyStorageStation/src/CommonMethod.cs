@@ -1,11 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Drawing;
-using DevComponents.Editors;
 using System.Configuration;
 using System.Drawing.Drawing2D;
 using NPOI.SS.UserModel;
@@ -342,7 +340,7 @@ namespace BMSEnergyStorageStation
         /// <param name="pnl"></param>
         /// <param name="percent"></param>
         /// <param name="bar"></param>
-        public static void SetPnlPercent(TableLayoutPanel pnl, int percent, ProgressBarX bar)
+        public static void SetPnlPercent(TableLayoutPanel pnl, int percent, ProgressBarX bar = null)
         {
             try
             {

@@ -18,6 +18,14 @@ namespace BMSEnergyStorageStation
             Both
         }
 
+        public enum FuncEnum
+        {
+            ReadRegister_03 = 0x03,
+            WriteRegister_16 = 0x10,
+            AnswerException = 0x83,
+            ShiedingWriteRespond_90 = 0x90
+        }
+
         public enum CmdType { Monitor, Manually }
         public enum Mode { Write, Read }
         public enum CmdFrom { Monitor, ParamsSetting }

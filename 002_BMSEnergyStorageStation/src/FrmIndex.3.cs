@@ -1,6 +1,4 @@
-using BMSEnergyStorageStation.Helper;
 using BMSEnergyStorageStation.Model;
-using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,16 +5,8 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using BmsCommService;
-using BMSEnergyStorageStation.Communcation;
-using BMSEnergyStorageStation.Configuration;
-using BMSEnergyStorageStation.DataManager;
-using BMSEnergyStorageStation.EnumObj;
+using static BMSEnergyStorageStation.EnumObj;
 using BMSEnergyStorageStation.Model;
-using BMSEnergyStorageStation.Service;
-using BMSEnergyStorageStation.Serialization;
-using BMSEnergyStorageStation.Utils;
-using BMSEnergyStorageStation.UWin;
 
 namespace BMSEnergyStorageStation
 {

@@ -7,17 +7,13 @@ using System.Xml;
 using System.IO;
 using System.Configuration;
 using System.IO.Ports;
-using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using BMSEnergyStorageStation;
 using BMSEnergyStorageStation.Model;
-using EnumObj;
+using static BMSEnergyStorageStation.EnumObj;
 using BMS.Entity;
-using BMS.Com;
-using BMS_CANBUS.DataHandle;
 using BMS_CANBUS.Agreements;
 using System.Threading;
-using BMS.Helper;
 using System.Data.SQLite;
 
 namespace BMSEnergyStorageStation {

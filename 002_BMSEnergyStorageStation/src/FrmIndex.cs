@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
+using BMS.Entity;
+using BMS_CANBUS.Agreements;
+using BMSEnergyStorageStation.Model;
+using static BMSEnergyStorageStation.EnumObj;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using PubClass;
 
 namespace BMSEnergyStorageStation
 {
@@ -125,6 +129,160 @@ namespace BMSEnergyStorageStation
         private bool IsStoreReading;
         private bool IsStorage_FreeCheck;
         private bool IsRealData_FreeCheck;
+
+        #region 构造和运行时字段
+        private delegate void SelectTabPageCallBack();
+        private delegate void CmbxAddEventCallBack(ComboBox cmbx, int type);
+        private delegate void DataToListViewCallBack(DataGridView gridview, List<Dictionary<double, string>> rows);
+
+        private readonly ILog _log = new LogHelper();
+        /// <summary>
+        /// 串口接收缓冲、未拼完的帧，以及正在等待应答的请求
+        /// </summary>
+        private readonly byte[] _readData = new byte[1024];
+        private byte[] _surplusBytes = new byte[0];
+        private SenderInfo _serialPortSendInfo = new SenderInfo();
+        private readonly SenderInfo MonitorSenderInfo = new SenderInfo();
+        private readonly Queue<ReEntity> _recEntityQue = new Queue<ReEntity>();
+        private readonly Queue<byte[]> _recFrame = new Queue<byte[]>();
+        private bool IsShowFrame;
+
+        /// <summary>
+        /// 地址列表的最大地址；每个地址的监控数据都在 _collectedInfoDic 中
+        /// </summary>
+        private const int AddrMax_list = 15;
+        private CollectedInfo ci;
+        private readonly Dictionary<byte, CollectedInfo> _collectedInfoDic = new Dictionary<byte, CollectedInfo>();
+        private readonly Dictionary<byte, DateTime> SaveTimeDic = new Dictionary<byte, DateTime>();
+        private int SaveInterval = 1;
+        private readonly Dictionary<int, PictureBox> CurrNumWordDic;
+        private readonly Dictionary<int, PictureBox> VoltNumWordDic;
+        private List<ProtocolParam> list_hi = new List<ProtocolParam>();
+        private List<ProtocolParam> list_lw = new List<ProtocolParam>();
+        private readonly Dictionary<string, Param> ParamRangeDic = new Dictionary<string, Param>();
+
+        private readonly Dictionary<ListViewDataType, ListViewData> _listViewData = new Dictionary<ListViewDataType, ListViewData>
+        {
+            { ListViewDataType.RealTime, new ListViewData() },
+            { ListViewDataType.Store, new ListViewData() }
+        };
+        private readonly Queue<Dictionary<double, string>> _realRowsToSaveQue = new Queue<Dictionary<double, string>>();
+        private readonly Queue<CollectedInfo> _realTimeColledInfoQue = new Queue<CollectedInfo>();
+        private bool _isDisplayRealData;
+        private string _atuoSaveTableName = "";
+        private readonly DataGridViewCellStyle _realDataGvwContentCellStyle = new DataGridViewCellStyle();
+        private const int ToListViewInterval = 500;
+        private readonly string _realTimeDataSavePathPrefix = AppDomain.CurrentDomain.BaseDirectory + "Config\\RealData\\{0}_";
+        private readonly string _runTime = DateTime.Now.ToString("yyyyMMddHHmmss");
+
+        private int UiShowIntervalTimes;
+        private bool IsPollingShow;
+        private byte ShowAddr;
+        private bool _isFirstMaxValOfCycle = true;
+        private bool IsBtnOpened;
+        private bool IsMonitorStarted;
+        private readonly ManualResetEvent MonitorPauseEvent = new ManualResetEvent(true);
+        private int Baudrate = 9600;
+        private int MonitorAddrCount = 1;
+
+        public FrmIndex()
+        {
+            InitializeComponent();
+            winBase = new FrmBase(this);
+            GridViewVolts.AutoGenerateColumns = false;
+            GridViewTemps.AutoGenerateColumns = false;
+            CurrNumWordDic = new Dictionary<int, PictureBox> { { 0, ap0 }, { 1, ap1 }, { 2, ap2 }, { 3, ap3 }, { 4, ap4 }, { 5, ap5 } };
+            VoltNumWordDic = new Dictionary<int, PictureBox> { { 0, vp0 }, { 1, vp1 }, { 2, vp2 }, { 3, vp3 }, { 4, vp4 }, { 5, vp5 } };
+            for (int addr = 0; addr <= AddrMax_list; addr++)
+            {
+                _collectedInfoDic.Add((byte)addr, new CollectedInfo { Address = (byte)addr });
+            }
+
+            UiLoadLanguage();
+            LanguagePack.LanguageShowToUi(this, Controls);
+            UiControlInit();
+            LoadParamsRange();
+            LoadProtocolList();
+            MonitorSenderInfoInit();
+            TryConnected();
+
+            StartClock();
+            StartProgressBarTimer();
+            RealToGridViewTimerStart();
+            SaveToDataBaseTimerStart();
+            RecStart();
+            UiShowTimerStart();
+            MonitorSendTimerStart();
+        }
+
+        private void LoadParamsSettingTextboxEvent()
+        {
+            for (int i = 1024; i <= 1090; i++)
+            {
+                foreach (Control box in tbpnlParamsAll.Controls.Find("txtParam" + i, true))
+                {
+                    box.MouseMove += RangeTextBox_MouseMove;
+                    box.MouseLeave += RangeTextBox_MouseLeave;
+                }
+            }
+        }
+
+        private void cmbxLanguage_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string language = cmbxLanguage.SelectedItem + "";
+            LanguagePack.LoadLanguage(language);
+            LanguagePack.LanguageShowToUi(this, Controls);
+            LanguagePack.GetLanguageText(IsBtnOpened ? 2 : 1, null, btnOpenOrClose);
+            CommonMethod.SaveAppSetting("langName", language);
+        }
+
+        private void chkMonitorStart_CheckedChanged(object sender, EventArgs e)
+        {
+            IsMonitorStarted = chkMonitorStart.Checked;
+        }
+
+        private void cmbxMonitorCount_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!int.TryParse(cmbxMonitorCount.SelectedItem + "", out int count)) return;
+            MonitorAddrCount = count;
+            cmbxAddrShow.Items.Clear();
+            for (int addr = MonitorAddr_from; addr <= MonitorAddr_max; addr++)
+            {
+                cmbxAddrShow.Items.Add(addr + "");
+            }
+            cmbxAddrShow.SelectedIndex = 0;
+        }
+
+        private void cmbxAddrShow_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (byte.TryParse(cmbxAddrShow.SelectedItem + "", out byte addr)) ShowAddr = addr;
+        }
+
+        private void chkIsPollingShow_CheckedChanged(object sender, EventArgs e)
+        {
+            IsPollingShow = chkIsPollingShow.Checked;
+        }
+
+        private void btnMbtn_Click(object sender, EventArgs e)
+        {
+            tabControl1.SelectedIndex = int.Parse(((Control)sender).Name.Substring("btnMbtn".Length)) - 1;
+        }
+
+        private void lblCloseWin_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void lblMinWin_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+        }
+
+        private void lblMaxWin_Click(object sender, EventArgs e)
+        {
+            WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+        }
+        #endregion
 
         #region 控件
         /// <summary>

@@ -13,6 +13,14 @@ namespace BMSEnergyStorageStation
         ///  英语："en","en-US","zh-Hans"
         ///  中文："zh-CN"
         /// </summary>
+        /// <summary>
+        /// 语言包中消息的编号
+        /// </summary>
+        public static class LangConfig
+        {
+            public const double Msg_SerialPortEnum_None = 7;
+        }
+
         public static string LanguageName = "";
         
         /// <summary>
