@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -7,14 +9,58 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
 namespace Tests
 {
     /// <summary>
     /// One FrmIndex for all tests, started as Program.Main starts it, on its own UI thread.
     /// Closing it ends the process (FrmIndex_FormClosing), so no test closes it.
     /// </summary>
+    /// <summary>
+    /// The BMS stand-in (stubs/BmsDevice) on pseudo serial ports made by socat, as stubs/start-bms.sh makes them.
+    /// </summary>
+    public static class Bms
+    {
+        public const string Port = "/dev/ttyUSB7";
+        public const string SilentPort = "/dev/ttyUSB8";
+        public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+
+        public static void Start(string port, string file)
+        {
+            var exe = Path.Combine(Stubs, "BmsDevice/bin/Debug/net48/BmsDevice.exe");
+            var regs = file == null ? "/dev/null" : Path.Combine(Stubs, "BmsDevice", file);
+            Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} \"EXEC:mono {exe} {regs}\"") { UseShellExecute = false });
+            var end = DateTime.Now.AddSeconds(20);
+            while (!File.Exists(port) && DateTime.Now < end) Thread.Sleep(100);
+            Assert.True(File.Exists(port), "no stand-in at " + port);
+        }
+    }
+
     public static class App
     {
+        /// <summary>
+        /// The program joins file names straight onto BaseDirectory, which ends with a separator for a
+        /// program; xunit's test domain gives it without one. Runs when the test assembly loads, before
+        /// the program's static fields read it.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void FixBaseDirectory()
+        {
+            var domain = AppDomain.CurrentDomain;
+            if (!domain.BaseDirectory.EndsWith("/"))
+            {
+                var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(domain);
+                setup.ApplicationBase = domain.BaseDirectory + "/";
+            }
+        }
+
         private static FrmIndex _form;
         private static readonly object Gate = new object();
 
@@ -25,6 +71,8 @@ namespace Tests
                 lock (Gate)
                 {
                     if (_form != null) return _form;
+                    Bms.Start(Bms.Port, "sample.txt");
+                    Bms.Start(Bms.SilentPort, null);
                     var ready = new ManualResetEvent(false);
                     var ui = new Thread(() =>
                     {
@@ -81,6 +129,20 @@ namespace Tests
                 Thread.Sleep(100);
             }
             Assert.Fail("timed out waiting for " + what);
+        }
+
+        /// <summary>
+        /// Opens the given port through the program's own button, as a user does.
+        /// </summary>
+        public static void OpenPort(string port)
+        {
+            Ui(() =>
+            {
+                var cmbPort = Get<ComboBox>("cmbPort");
+                if (Get<bool>("IsBtnOpened")) Get<Button>("btnOpenOrClose").PerformClick();
+                cmbPort.SelectedItem = port;
+                Get<Button>("btnOpenOrClose").PerformClick();
+            });
         }
 
         private static FieldInfo Field(string name)

@@ -344,6 +344,26 @@ namespace BMSEnergyStorageStation
                 bms_SerialPort.BaudRate = Baudrate;
                 bms_SerialPort.Open();
                 IsBtnOpened = true;
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    // Mono never raises DataReceived on Linux: while the port is open, hand what
+                    // arrives to the same handler.
+                    new Thread(() =>
+                    {
+                        while (IsBtnOpened)
+                        {
+                            try
+                            {
+                                if (bms_SerialPort.IsOpen && bms_SerialPort.BytesToRead > 0)
+                                    bms_SerialPort_DataReceived(bms_SerialPort, null);
+                            }
+                            catch
+                            {
+                            }
+                            Thread.Sleep(5);
+                        }
+                    }) { IsBackground = true }.Start();
+                }
                 return true;
             }
             catch (IOException ioex)

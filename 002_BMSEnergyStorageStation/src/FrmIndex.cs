@@ -189,6 +189,7 @@ namespace BMSEnergyStorageStation
         {
             InitializeComponent();
             winBase = new FrmBase(this);
+            if (Type.GetType("Mono.Runtime") != null) CreateHandles(this);
             GridViewVolts.AutoGenerateColumns = false;
             GridViewTemps.AutoGenerateColumns = false;
             CurrNumWordDic = new Dictionary<int, PictureBox> { { 0, ap0 }, { 1, ap1 }, { 2, ap2 }, { 3, ap3 }, { 4, ap4 }, { 5, ap5 } };
@@ -213,6 +214,19 @@ namespace BMSEnergyStorageStation
             RecStart();
             UiShowTimerStart();
             MonitorSendTimerStart();
+        }
+
+        /// <summary>
+        /// Mono makes a missing window handle on the thread that first invokes on the control, and
+        /// then never runs what the timers' threads invoke on it: make every handle on the UI thread.
+        /// </summary>
+        private static void CreateHandles(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                var handle = control.Handle;
+                CreateHandles(control);
+            }
         }
 
         private void LoadParamsSettingTextboxEvent()
