@@ -3607,18 +3607,21 @@ namespace BMSEnergyStorageStation
             this.colTimeStr.HeaderText = "时间";
             this.colTimeStr.Name = "colTimeStr";
             this.colTimeStr.ReadOnly = true;
+            this.colTimeStr.Tag = "121";
             // 
             // colDir
             // 
             this.colDir.HeaderText = "方向";
             this.colDir.Name = "colDir";
             this.colDir.ReadOnly = true;
+            this.colDir.Tag = "683";
             // 
             // colDataStr
             // 
             this.colDataStr.HeaderText = "数据";
             this.colDataStr.Name = "colDataStr";
             this.colDataStr.ReadOnly = true;
+            this.colDataStr.Tag = "684";
             this.colDataStr.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             // 
             // dataGridViewTextBoxColumn3
@@ -3626,6 +3629,7 @@ namespace BMSEnergyStorageStation
             this.dataGridViewTextBoxColumn3.HeaderText = "备注";
             this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
             this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.dataGridViewTextBoxColumn3.Tag = "685";
             // 
             // lblMaxWin
             // 
@@ -3917,6 +3921,7 @@ namespace BMSEnergyStorageStation
             this.Column1.HeaderText = "序号";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
+            this.Column1.Tag = "120";
             // 
             // Column2
             // 
@@ -3924,6 +3929,7 @@ namespace BMSEnergyStorageStation
             this.Column2.HeaderText = "电压(mV)";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
+            this.Column2.Tag = "680";
             // 
             // Column3
             // 
@@ -3931,6 +3937,7 @@ namespace BMSEnergyStorageStation
             this.Column3.HeaderText = "均衡";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
+            this.Column3.Tag = "599";
             // 
             // dataGridViewTextBoxColumn1
             // 
@@ -3938,6 +3945,7 @@ namespace BMSEnergyStorageStation
             this.dataGridViewTextBoxColumn1.HeaderText = "温度";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            this.dataGridViewTextBoxColumn1.Tag = "681";
             // 
             // dataGridViewTextBoxColumn2
             // 
@@ -3945,6 +3953,7 @@ namespace BMSEnergyStorageStation
             this.dataGridViewTextBoxColumn2.HeaderText = "值(℃)";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.dataGridViewTextBoxColumn2.Tag = "682";
             // 
             // tableLayoutPanel6
             // 
