@@ -139,10 +139,59 @@ namespace Tests
             Ui(() =>
             {
                 var cmbPort = Get<ComboBox>("cmbPort");
-                if (Get<bool>("IsBtnOpened")) Get<Button>("btnOpenOrClose").PerformClick();
+                if (Get<bool>("IsBtnOpened")) ClickOnItsPage(Get<Button>("btnOpenOrClose"));
                 cmbPort.SelectedItem = port;
-                Get<Button>("btnOpenOrClose").PerformClick();
+                ClickOnItsPage(Get<Button>("btnOpenOrClose"));
             });
+        }
+
+        /// <summary>
+        /// Makes sure the port to the BMS stand-in is open and address 0 is the one shown.
+        /// </summary>
+        public static void UseBms()
+        {
+            if (!Ui(() => Get<bool>("IsBtnOpened") && Get<ComboBox>("cmbPort").Text == Bms.Port)) OpenPort(Bms.Port);
+            Ui(() => Get<ComboBox>("cmbxAddrShow").SelectedItem = "0");
+        }
+
+        public static string TextOf(string control)
+        {
+            return Ui(() => Get<Control>(control).Text);
+        }
+
+        public static void SetText(string control, string text)
+        {
+            Ui(() => Get<Control>(control).Text = text);
+        }
+
+        /// <summary>
+        /// Clicks a button as a user does, on its page, after clearing the wait panel's message.
+        /// </summary>
+        public static void Click(string button)
+        {
+            Ui(() =>
+            {
+                Get<Label>("lblMsgContent").Text = "";
+                ClickOnItsPage(Get<Button>(button));
+            });
+        }
+
+        public static void WaitForText(string control, string text, int timeoutMs = 15000)
+        {
+            WaitFor(() => Get<Control>(control).Text == text, control + " to show " + text, timeoutMs);
+        }
+
+        public static void WaitForMessage(string text)
+        {
+            WaitFor(() => Get<Label>("lblMsgContent").Text == text, "the message " + text);
+        }
+
+        private static void ClickOnItsPage(Button button)
+        {
+            Control page = button;
+            while (!(page is TabPage)) page = page.Parent;
+            Get<TabControl>("tabControl1").SelectedTab = (TabPage)page;
+            button.PerformClick();
         }
 
         private static FieldInfo Field(string name)

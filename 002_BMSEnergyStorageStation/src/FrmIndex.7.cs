@@ -273,72 +273,72 @@ namespace BMSEnergyStorageStation
             //写一包
             double _txtParam1024;
             double.TryParse(txtParam1024.Text, out _txtParam1024);
-            // Scale ×100, with the fraction truncated by the cast. For example, 3.25 becomes 325,
+            // Scale ×100, rounded to the nearest unit (3.55 * 100 is 354.99... in a double). For example, 3.25 becomes 325,
             // sent as 0x01 0x45.
-            list.Add((byte)(((ushort)((_txtParam1024 * 100))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1024 * 100))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1024 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1024 * 100)) & 0xFF));
             double _txtParam1025;
             double.TryParse(txtParam1025.Text, out _txtParam1025);
-            list.Add((byte)(((ushort)((_txtParam1025 * 100))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1025 * 100))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1025 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1025 * 100)) & 0xFF));
             double _txtParam1026;
             double.TryParse(txtParam1026.Text, out _txtParam1026);
-            list.Add((byte)(((ushort)((_txtParam1026 * 100))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1026 * 100))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1026 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1026 * 100)) & 0xFF));
             double _txtParam1027;
             double.TryParse(txtParam1027.Text, out _txtParam1027);
             // This group is scaled by 0.01. For example, 12000 becomes 120, sent as 0x00 0x78.
-            list.Add((byte)(((ushort)((_txtParam1027 * 0.01))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1027 * 0.01))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1027 * 0.01)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1027 * 0.01)) & 0xFF));
             double _txtParam1028;
             double.TryParse(txtParam1028.Text, out _txtParam1028);
             // Scale ×1000. For example, 3.65 becomes 3650, sent as 0x0E 0x42.
-            list.Add((byte)(((ushort)((_txtParam1028 * 1000))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1028 * 1000))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1028 * 1000)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1028 * 1000)) & 0xFF));
             double _txtParam1029;
             double.TryParse(txtParam1029.Text, out _txtParam1029);
-            list.Add((byte)(((ushort)((_txtParam1029 * 1000))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1029 * 1000))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1029 * 1000)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1029 * 1000)) & 0xFF));
             double _txtParam1030;
             double.TryParse(txtParam1030.Text, out _txtParam1030);
-            list.Add((byte)(((ushort)((_txtParam1030 * 1000))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1030 * 1000))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1030 * 1000)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1030 * 1000)) & 0xFF));
             double _txtParam1031;
             double.TryParse(txtParam1031.Text, out _txtParam1031);
-            list.Add((byte)(((ushort)((_txtParam1031 * 0.01))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1031 * 0.01))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1031 * 0.01)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1031 * 0.01)) & 0xFF));
             double _txtParam1032;
             double.TryParse(txtParam1032.Text, out _txtParam1032);
-            list.Add((byte)(((ushort)((_txtParam1032 * 100))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1032 * 100))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1032 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1032 * 100)) & 0xFF));
             double _txtParam1033;
             double.TryParse(txtParam1033.Text, out _txtParam1033);
-            list.Add((byte)(((ushort)((_txtParam1033 * 100))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1033 * 100))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1033 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1033 * 100)) & 0xFF));
             double _txtParam1034;
             double.TryParse(txtParam1034.Text, out _txtParam1034);
-            list.Add((byte)(((ushort)((_txtParam1034 * 100))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1034 * 100))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1034 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1034 * 100)) & 0xFF));
             double _txtParam1035;
             double.TryParse(txtParam1035.Text, out _txtParam1035);
-            list.Add((byte)(((ushort)((_txtParam1035 * 0.01))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1035 * 0.01))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1035 * 0.01)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1035 * 0.01)) & 0xFF));
             double _txtParam1036;
             double.TryParse(txtParam1036.Text, out _txtParam1036);
-            list.Add((byte)(((ushort)((_txtParam1036 * 1000))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1036 * 1000))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1036 * 1000)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1036 * 1000)) & 0xFF));
             double _txtParam1037;
             double.TryParse(txtParam1037.Text, out _txtParam1037);
-            list.Add((byte)(((ushort)((_txtParam1037 * 1000))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1037 * 1000))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1037 * 1000)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1037 * 1000)) & 0xFF));
             double _txtParam1038;
             double.TryParse(txtParam1038.Text, out _txtParam1038);
-            list.Add((byte)(((ushort)((_txtParam1038 * 1000))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1038 * 1000))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1038 * 1000)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1038 * 1000)) & 0xFF));
             double _txtParam1039;
             double.TryParse(txtParam1039.Text, out _txtParam1039);
-            list.Add((byte)(((ushort)((_txtParam1039 * 0.01))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1039 * 0.01))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1039 * 0.01)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1039 * 0.01)) & 0xFF));
             //1040
             list.Add(0xFF);
             list.Add(0xFF);
@@ -356,8 +356,8 @@ namespace BMSEnergyStorageStation
             list.Add((byte)(((ushort)_txtParam1043) & 0xFF));
             double _txtParam1044;
             double.TryParse(txtParam1044.Text, out _txtParam1044);
-            list.Add((byte)(((ushort)((_txtParam1044 * 0.01))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1044 * 0.01))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1044 * 0.01)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1044 * 0.01)) & 0xFF));
             double _txtParam1045;
             double.TryParse(txtParam1045.Text, out _txtParam1045);
             list.Add((byte)(((ushort)_txtParam1045) >> 8));
@@ -365,8 +365,8 @@ namespace BMSEnergyStorageStation
             double _txtParam1046;
             double.TryParse(txtParam1046.Text, out _txtParam1046);
             // Scale ×0.1. For example, 250 becomes 25.
-            list.Add((byte)(((ushort)((_txtParam1046 * 0.1))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1046 * 0.1))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1046 * 0.1)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1046 * 0.1)) & 0xFF));
             double _txtParam1047;
             double.TryParse(txtParam1047.Text, out _txtParam1047);
             list.Add((byte)(((ushort)_txtParam1047) >> 8));
@@ -377,110 +377,110 @@ namespace BMSEnergyStorageStation
             list.Add((byte)(((ushort)_txtParam1048) & 0xFF));
             double _txtParam1049;
             double.TryParse(txtParam1049.Text, out _txtParam1049);
-            list.Add((byte)(((ushort)((_txtParam1049 * 0.01))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1049 * 0.01))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1049 * 0.01)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1049 * 0.01)) & 0xFF));
             double _txtParam1050;
             double.TryParse(txtParam1050.Text, out _txtParam1050);
             list.Add((byte)(((ushort)_txtParam1050) >> 8));
             list.Add((byte)(((ushort)_txtParam1050) & 0xFF));
             double _txtParam1051;
             double.TryParse(txtParam1051.Text, out _txtParam1051);
-            list.Add((byte)(((ushort)((_txtParam1051 * 0.1))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1051 * 0.1))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1051 * 0.1)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1051 * 0.1)) & 0xFF));
             double _txtParam1052;
             double.TryParse(txtParam1052.Text, out _txtParam1052);
             list.Add((byte)(((ushort)_txtParam1052) >> 8));
             list.Add((byte)(((ushort)_txtParam1052) & 0xFF));
             double _txtParam1053;
             double.TryParse(txtParam1053.Text, out _txtParam1053);
-            list.Add((byte)(((ushort)((_txtParam1053 * 0.1))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1053 * 0.1))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1053 * 0.1)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1053 * 0.1)) & 0xFF));
             double _txtParam1054;
             double.TryParse(txtParam1054.Text, out _txtParam1054);
             // Registers 1054 to 1074 go through a signed short, so negative values are sent as
             // two's complement. For example, -20.5 ×10 gives -205, sent as 0xFF 0x33.
-            list.Add((byte)(((short)((_txtParam1054 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1054 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1054 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1054 * 10)) & 0xFF));
             double _txtParam1055;
             double.TryParse(txtParam1055.Text, out _txtParam1055);
-            list.Add((byte)(((short)((_txtParam1055 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1055 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1055 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1055 * 10)) & 0xFF));
             double _txtParam1056;
             double.TryParse(txtParam1056.Text, out _txtParam1056);
-            list.Add((byte)(((short)((_txtParam1056 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1056 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1056 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1056 * 10)) & 0xFF));
             double _txtParam1057;
             double.TryParse(txtParam1057.Text, out _txtParam1057);
-            list.Add((byte)(((short)((_txtParam1057 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1057 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1057 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1057 * 10)) & 0xFF));
             double _txtParam1058;
             double.TryParse(txtParam1058.Text, out _txtParam1058);
-            list.Add((byte)(((short)((_txtParam1058 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1058 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1058 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1058 * 10)) & 0xFF));
             double _txtParam1059;
             double.TryParse(txtParam1059.Text, out _txtParam1059);
-            list.Add((byte)(((short)((_txtParam1059 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1059 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1059 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1059 * 10)) & 0xFF));
             double _txtParam1060;
             double.TryParse(txtParam1060.Text, out _txtParam1060);
-            list.Add((byte)(((short)((_txtParam1060 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1060 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1060 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1060 * 10)) & 0xFF));
             double _txtParam1061;
             double.TryParse(txtParam1061.Text, out _txtParam1061);
-            list.Add((byte)(((short)((_txtParam1061 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1061 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1061 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1061 * 10)) & 0xFF));
             double _txtParam1062;
             double.TryParse(txtParam1062.Text, out _txtParam1062);
-            list.Add((byte)(((short)((_txtParam1062 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1062 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1062 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1062 * 10)) & 0xFF));
             double _txtParam1063;
             double.TryParse(txtParam1063.Text, out _txtParam1063);
-            list.Add((byte)(((short)((_txtParam1063 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1063 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1063 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1063 * 10)) & 0xFF));
             double _txtParam1064;
             double.TryParse(txtParam1064.Text, out _txtParam1064);
-            list.Add((byte)(((short)((_txtParam1064 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1064 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1064 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1064 * 10)) & 0xFF));
             double _txtParam1065;
             double.TryParse(txtParam1065.Text, out _txtParam1065);
-            list.Add((byte)(((short)((_txtParam1065 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1065 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1065 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1065 * 10)) & 0xFF));
             double _txtParam1066;
             double.TryParse(txtParam1066.Text, out _txtParam1066);
-            list.Add((byte)(((short)((_txtParam1066 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1066 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1066 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1066 * 10)) & 0xFF));
             double _txtParam1067;
             double.TryParse(txtParam1067.Text, out _txtParam1067);
-            list.Add((byte)(((short)((_txtParam1067 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1067 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1067 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1067 * 10)) & 0xFF));
             double _txtParam1068;
             double.TryParse(txtParam1068.Text, out _txtParam1068);
-            list.Add((byte)(((short)((_txtParam1068 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1068 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1068 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1068 * 10)) & 0xFF));
             double _txtParam1069;
             double.TryParse(txtParam1069.Text, out _txtParam1069);
-            list.Add((byte)(((short)((_txtParam1069 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1069 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1069 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1069 * 10)) & 0xFF));
             double _txtParam1070;
             double.TryParse(txtParam1070.Text, out _txtParam1070);
-            list.Add((byte)(((short)((_txtParam1070 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1070 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1070 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1070 * 10)) & 0xFF));
             double _txtParam1071;
             double.TryParse(txtParam1071.Text, out _txtParam1071);
-            list.Add((byte)(((short)((_txtParam1071 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1071 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1071 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1071 * 10)) & 0xFF));
             double _txtParam1072;
             double.TryParse(txtParam1072.Text, out _txtParam1072);
-            list.Add((byte)(((short)((_txtParam1072 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1072 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1072 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1072 * 10)) & 0xFF));
             double _txtParam1073;
             double.TryParse(txtParam1073.Text, out _txtParam1073);
-            list.Add((byte)(((short)((_txtParam1073 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1073 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1073 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1073 * 10)) & 0xFF));
             double _txtParam1074;
             double.TryParse(txtParam1074.Text, out _txtParam1074);
-            list.Add((byte)(((short)((_txtParam1074 * 10))) >> 8));
-            list.Add((byte)(((short)((_txtParam1074 * 10))) & 0xFF));
+            list.Add((byte)(((short)Math.Round(_txtParam1074 * 10)) >> 8));
+            list.Add((byte)(((short)Math.Round(_txtParam1074 * 10)) & 0xFF));
 
             // Registers 1075 to 1079 are five words of 0xFFFF, which keeps 1080 at its correct
             // offset.
@@ -506,8 +506,8 @@ namespace BMSEnergyStorageStation
             double _txtParam1082;
             double.TryParse(txtParam1082.Text, out _txtParam1082);
             // Scale ×100, the same as the first group.
-            list.Add((byte)(((ushort)(_txtParam1082 * 100)) >> 8));
-            list.Add((byte)(((ushort)(_txtParam1082 * 100)) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1082 * 100)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1082 * 100)) & 0xFF));
             double _txtParam1083;
             double.TryParse(txtParam1083.Text, out _txtParam1083);
             list.Add((byte)(((ushort)(_txtParam1083)) >> 8));
@@ -523,8 +523,8 @@ namespace BMSEnergyStorageStation
             double _txtParam1086;
             double.TryParse(txtParam1086.Text, out _txtParam1086);
             // Scale ×10. For example, 12.5 becomes 125.
-            list.Add((byte)(((ushort)((_txtParam1086 * 10))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1086 * 10))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1086 * 10)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1086 * 10)) & 0xFF));
             double _txtParam1087;
             double.TryParse(txtParam1087.Text, out _txtParam1087);
             list.Add((byte)(((ushort)(_txtParam1087)) >> 8));
@@ -535,12 +535,12 @@ namespace BMSEnergyStorageStation
             list.Add((byte)(((ushort)(_txtParam1088)) & 0xFF));
             double _txtParam1089;
             double.TryParse(txtParam1089.Text, out _txtParam1089);
-            list.Add((byte)(((ushort)((_txtParam1089 * 10))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1089 * 10))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1089 * 10)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1089 * 10)) & 0xFF));
             double _txtParam1090;
             double.TryParse(txtParam1090.Text, out _txtParam1090);
-            list.Add((byte)(((ushort)((_txtParam1090 * 10))) >> 8));
-            list.Add((byte)(((ushort)((_txtParam1090 * 10))) & 0xFF));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1090 * 10)) >> 8));
+            list.Add((byte)(((ushort)Math.Round(_txtParam1090 * 10)) & 0xFF));
 
             // The register count 67 must match the 134 bytes built above. 16 + 2 + 33 + 5 + 11
             // words gives 67.
@@ -763,9 +763,9 @@ namespace BMSEnergyStorageStation
             ushort ushort_full = (ushort)(_full_write);
             ushort ushort_design = (ushort)(_design);
 
-            // This passes DefautlWaitTime as the first argument, where the other writes pass a
-            // register address. It then writes 3 registers, which are 6 bytes.
-            ManualRegisters_Write(DefautlWaitTime, 3, ShowAddr,
+            // Remaining, full and design capacity go to registers 132-134, where button4 reads
+            // them: 3 registers, which are 6 bytes.
+            ManualRegisters_Write(132, 3, ShowAddr,
                 new byte[] { 
                 (byte)(ushort_remain >>8),(byte)(ushort_remain &0xFF),
                 (byte)(ushort_full  >>8),(byte)(ushort_full &0xFF),
@@ -872,6 +872,36 @@ namespace BMSEnergyStorageStation
         private void btnLimitCurrR_Click(object sender, EventArgs e)
         {
             ManualRegisters_Read(31, 1, ShowAddr);
+        }
+
+        private void btnReadBmsTime_Click(object sender, EventArgs e)
+        {
+            ManualRegisters_Read(60, 3, ShowAddr);
+        }
+
+        private void btnProtocolRead_Click(object sender, EventArgs e)
+        {
+            ManualRegisters_Read(12, 1, ShowAddr);
+        }
+
+        private void btnBmsAddrRead_Click(object sender, EventArgs e)
+        {
+            ManualRegisters_Read(14, 1, ShowAddr);
+        }
+
+        private void btnProtectGet_Click(object sender, EventArgs e)
+        {
+            ManualRegisters_Read(37, 1, ShowAddr);
+        }
+
+        private void btnBluetoothGet_Click(object sender, EventArgs e)
+        {
+            ManualRegisters_Read(376, 20, ShowAddr);
+        }
+
+        private void btnLoadPrl_Click(object sender, EventArgs e)
+        {
+            LoadProtocolList();
         }
 
         private void btnBmsSnRead_Click(object sender, EventArgs e)

@@ -2654,6 +2654,7 @@ namespace BMSEnergyStorageStation
             this.btnReadBmsTime.Name = "btnReadBmsTime";
             this.btnReadBmsTime.Text = "读取时间";
             this.btnReadBmsTime.UseVisualStyleBackColor = true;
+            this.btnReadBmsTime.Click += new System.EventHandler(this.btnReadBmsTime_Click);
             // 
             // btnReadStore
             // 
@@ -4023,6 +4024,7 @@ namespace BMSEnergyStorageStation
             this.btnBmsAddrRead.Name = "btnBmsAddrRead";
             this.btnBmsAddrRead.Text = "读取";
             this.btnBmsAddrRead.UseVisualStyleBackColor = true;
+            this.btnBmsAddrRead.Click += new System.EventHandler(this.btnBmsAddrRead_Click);
             // 
             // chkBit1
             // 
@@ -4133,6 +4135,7 @@ namespace BMSEnergyStorageStation
             this.btnProtocolRead.Name = "btnProtocolRead";
             this.btnProtocolRead.Text = "读取";
             this.btnProtocolRead.UseVisualStyleBackColor = true;
+            this.btnProtocolRead.Click += new System.EventHandler(this.btnProtocolRead_Click);
             // 
             // label70
             // 
@@ -4184,6 +4187,7 @@ namespace BMSEnergyStorageStation
             this.btnLoadPrl.Name = "btnLoadPrl";
             this.btnLoadPrl.Text = "加载协议";
             this.btnLoadPrl.UseVisualStyleBackColor = true;
+            this.btnLoadPrl.Click += new System.EventHandler(this.btnLoadPrl_Click);
             // 
             // tableLayoutPanel13
             // 
@@ -4227,6 +4231,7 @@ namespace BMSEnergyStorageStation
             this.btnBluetoothGet.Name = "btnBluetoothGet";
             this.btnBluetoothGet.Text = "读取";
             this.btnBluetoothGet.UseVisualStyleBackColor = true;
+            this.btnBluetoothGet.Click += new System.EventHandler(this.btnBluetoothGet_Click);
             // 
             // btnBluetoothSet
             // 
@@ -4247,6 +4252,7 @@ namespace BMSEnergyStorageStation
             this.btnProtectGet.Name = "btnProtectGet";
             this.btnProtectGet.Text = "读取";
             this.btnProtectGet.UseVisualStyleBackColor = true;
+            this.btnProtectGet.Click += new System.EventHandler(this.btnProtectGet_Click);
             // 
             // label60
             // 
