@@ -186,6 +186,14 @@ namespace Tests
             WaitFor(() => Get<Label>("lblMsgContent").Text == text, "the message " + text);
         }
 
+        /// <summary>
+        /// Clicks a button whose handler opens a modal dialog, without waiting for it.
+        /// </summary>
+        public static void ClickAndGo(string button)
+        {
+            Form.BeginInvoke((Action)(() => ClickOnItsPage(Get<Button>(button))));
+        }
+
         private static void ClickOnItsPage(Button button)
         {
             Control page = button;

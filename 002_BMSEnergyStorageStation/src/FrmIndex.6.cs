@@ -94,6 +94,7 @@ namespace BMSEnergyStorageStation {
         private void RealToGridViewTimerCall(object obj) {
             try {
                 ToListView();
+                FramesToListMsg();
             } catch {
             } finally {
                 // The next refresh is scheduled only after this one ends, even if it threw, so
@@ -787,7 +788,13 @@ namespace BMSEnergyStorageStation {
         /// 打开保存表格【实时数据】
         /// </summary>
         private void btn_SaveRealTimeData_Click(object sender, EventArgs e) {
-            FrmSaveData fsd = new FrmSaveData(_atuoSaveTableName, this) {
+            SaveTableToExcel(_atuoSaveTableName);
+        }
+        private void btnExportHistory_Click(object sender, EventArgs e) {
+            SaveTableToExcel(lstTableNames.SelectedItem + "");
+        }
+        private void SaveTableToExcel(string tableName) {
+            FrmSaveData fsd = new FrmSaveData(tableName, this) {
                 StartPosition = FormStartPosition.CenterScreen
             };
             var dlgRst = fsd.ShowDialog();
@@ -820,5 +827,102 @@ namespace BMSEnergyStorageStation {
                 });
             }
         }
+        private void cmbxSaveInterval_SelectedIndexChanged(object sender, EventArgs e) {
+            int.TryParse(cmbxSaveInterval.SelectedItem + "", out SaveInterval);
+        }
+        private void chkRealDataFreeCheck_CheckedChanged(object sender, EventArgs e) {
+            IsRealData_FreeCheck = chkRealDataFreeCheck.Checked;
+        }
+        private void btn_ClearRealTimeData_Click(object sender, EventArgs e) {
+            gridvwRealData.Rows.Clear();
+        }
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e) {
+            if (tabControl1.SelectedTab == tbPageExportHistory) {
+                lstTableNames.Items.Clear();
+                lstTableNames.Items.AddRange(new SQLiteHelper("").GetTableNameList().ToArray());
+            }
+        }
+        #region 存储记录
+        private void btnReadStore_Click(object sender, EventArgs e) {
+            if (IsStoreReading) return;
+            if (!bms_SerialPort.IsOpen) {
+                winBase.WaitingShowThenClose(ImgType.Warning, LanguagePack.GetLanguageText(30.0, "请先打开串口"), 500);
+                return;
+            }
+            IsStoreReading = true;
+            byte addr = ShowAddr;
+            ThreadPool.QueueUserWorkItem(_ => {
+                winBase.WaitingShow(ImgType.Loading, LanguagePack.GetLanguageText(592.1, "正在读取，请稍候..."));
+                // 记录从1开始，第n条是2000+n起的61个寄存器；BMS没有的记录回应0x06，读到第一条失败为止
+                for (ushort n = 1; IsStoreReading; n++) {
+                    var sendInfo = new SenderInfo {
+                        Cmd = 3,
+                        RegisterStartAddress = (ushort)(2000 + n),
+                        RegisterNum = 61,
+                        CmdType = CmdType.Manually,
+                        ControllerAddress = addr
+                    };
+                    ResponseInfo response;
+                    MonitorPause();
+                    try {
+                        response = SerialPortPortSend(sendInfo, 2000);
+                    } finally {
+                        Thread.Sleep(DefautlWaitTime);
+                        MonitorContinue();
+                    }
+                    if (response.Result != RequestResult.Success) break;
+                }
+                IsStoreReading = false;
+                winBase.WaitingShowThenClose(ImgType.Ok, LanguagePack.GetLanguageText(541, "读取完成。"), 1000);
+            });
+        }
+        private void btnReadStorePause_Click(object sender, EventArgs e) {
+            IsStoreReading = false;
+        }
+        private void chkIsStorage_FreeCheck_CheckedChanged(object sender, EventArgs e) {
+            IsStorage_FreeCheck = chkIsStorage_FreeCheck.Checked;
+        }
+        private void btnStoreRemove_Click(object sender, EventArgs e) {
+            gridViewStorage.Rows.Clear();
+        }
+        private void btnSaveStore_Click(object sender, EventArgs e) {
+            var dt = new System.Data.DataTable();
+            foreach (DataGridViewColumn col in gridViewStorage.Columns) {
+                dt.Columns.Add(col.HeaderText);
+            }
+            foreach (DataGridViewRow row in gridViewStorage.Rows) {
+                dt.Rows.Add(row.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
+            }
+            using (var dlg = new SaveFileDialog { Filter = "Excel (*.xls)|*.xls" }) {
+                if (dlg.ShowDialog(this) != DialogResult.OK) return;
+                bool rst = FrmSaveData.WriteExcel(dt, dlg.FileName);
+                winBase.WaitingShowThenClose(rst ? ImgType.Ok : ImgType.Warning,
+                    rst ? LanguagePack.GetLanguageText(39.1, "保存EXCEL成功") : LanguagePack.GetLanguageText(40, "保存实时数据失败"), 1000);
+            }
+        }
+        #endregion
+        #region 报文列表
+        private void chkIsShowFrame_CheckedChanged(object sender, EventArgs e) {
+            IsShowFrame = chkIsShowFrame.Checked;
+        }
+        private void btnClearFrame_Click(object sender, EventArgs e) {
+            listMsg.Clear();
+        }
+        /// <summary>
+        /// 把接收到的报文（最后一个字节是CRC标记：1正确，0错误）写到 listMsg，每帧一行
+        /// </summary>
+        private void FramesToListMsg() {
+            if (_recFrame.Count < 1) return;
+            var text = new System.Text.StringBuilder();
+            lock (_recFrame) {
+                while (_recFrame.Count > 0) {
+                    var frame = _recFrame.Dequeue();
+                    text.Append(BitConverter.ToString(frame, 0, frame.Length - 1).Replace("-", " "));
+                    text.Append(frame[frame.Length - 1] == 0x01 ? "" : "  CRC ×").Append("\r\n");
+                }
+            }
+            listMsg.BeginInvoke((Action)(() => listMsg.AppendText(text.ToString())));
+        }
+        #endregion
     }
 }

@@ -1411,6 +1411,7 @@ namespace BMSEnergyStorageStation
             this.btn_ClearRealTimeData.Name = "btn_ClearRealTimeData";
             this.btn_ClearRealTimeData.Text = "清空";
             this.btn_ClearRealTimeData.UseVisualStyleBackColor = true;
+            this.btn_ClearRealTimeData.Click += new System.EventHandler(this.btn_ClearRealTimeData_Click);
             // 
             // btn_SaveRealTimeData
             // 
@@ -1490,12 +1491,14 @@ namespace BMSEnergyStorageStation
             this.btnClearFrame.Name = "btnClearFrame";
             this.btnClearFrame.Text = "清空";
             this.btnClearFrame.UseVisualStyleBackColor = true;
+            this.btnClearFrame.Click += new System.EventHandler(this.btnClearFrame_Click);
             // 
             // chkIsShowFrame
             // 
             this.chkIsShowFrame.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkIsShowFrame.Name = "chkIsShowFrame";
             this.chkIsShowFrame.Text = "显示报文";
+            this.chkIsShowFrame.CheckedChanged += new System.EventHandler(this.chkIsShowFrame_CheckedChanged);
             // 
             // cmbxAddrShow
             // 
@@ -1548,6 +1551,7 @@ namespace BMSEnergyStorageStation
             this.btnExportHistory.Name = "btnExportHistory";
             this.btnExportHistory.Text = "导出";
             this.btnExportHistory.UseVisualStyleBackColor = true;
+            this.btnExportHistory.Click += new System.EventHandler(this.btnExportHistory_Click);
             // 
             // apFuhao
             // 
@@ -2662,6 +2666,7 @@ namespace BMSEnergyStorageStation
             this.btnReadStore.Name = "btnReadStore";
             this.btnReadStore.Text = "读取记录";
             this.btnReadStore.UseVisualStyleBackColor = true;
+            this.btnReadStore.Click += new System.EventHandler(this.btnReadStore_Click);
             // 
             // btnReadStorePause
             // 
@@ -2669,6 +2674,7 @@ namespace BMSEnergyStorageStation
             this.btnReadStorePause.Name = "btnReadStorePause";
             this.btnReadStorePause.Text = "暂停";
             this.btnReadStorePause.UseVisualStyleBackColor = true;
+            this.btnReadStorePause.Click += new System.EventHandler(this.btnReadStorePause_Click);
             // 
             // btnSaveStore
             // 
@@ -2676,6 +2682,7 @@ namespace BMSEnergyStorageStation
             this.btnSaveStore.Name = "btnSaveStore";
             this.btnSaveStore.Text = "保存EXCEL";
             this.btnSaveStore.UseVisualStyleBackColor = true;
+            this.btnSaveStore.Click += new System.EventHandler(this.btnSaveStore_Click);
             // 
             // btnStoreRemove
             // 
@@ -2683,6 +2690,7 @@ namespace BMSEnergyStorageStation
             this.btnStoreRemove.Name = "btnStoreRemove";
             this.btnStoreRemove.Text = "清空";
             this.btnStoreRemove.UseVisualStyleBackColor = true;
+            this.btnStoreRemove.Click += new System.EventHandler(this.btnStoreRemove_Click);
             // 
             // tabPage4
             // 
@@ -3573,6 +3581,7 @@ namespace BMSEnergyStorageStation
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // pnlBodyContent
             // 
@@ -3700,12 +3709,14 @@ namespace BMSEnergyStorageStation
             this.chkRealDataFreeCheck.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkRealDataFreeCheck.Name = "chkRealDataFreeCheck";
             this.chkRealDataFreeCheck.Text = "自由查看";
+            this.chkRealDataFreeCheck.CheckedChanged += new System.EventHandler(this.chkRealDataFreeCheck_CheckedChanged);
             // 
             // chkIsStorage_FreeCheck
             // 
             this.chkIsStorage_FreeCheck.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkIsStorage_FreeCheck.Name = "chkIsStorage_FreeCheck";
             this.chkIsStorage_FreeCheck.Text = "自由查看";
+            this.chkIsStorage_FreeCheck.CheckedChanged += new System.EventHandler(this.chkIsStorage_FreeCheck_CheckedChanged);
             // 
             // txtCycleTimes
             // 
@@ -4288,6 +4299,7 @@ namespace BMSEnergyStorageStation
             "30"});
             this.cmbxSaveInterval.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbxSaveInterval.Name = "cmbxSaveInterval";
+            this.cmbxSaveInterval.SelectedIndexChanged += new System.EventHandler(this.cmbxSaveInterval_SelectedIndexChanged);
             // 
             // lblRealSaveTbName
             // 
