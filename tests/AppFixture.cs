@@ -32,14 +32,54 @@ namespace Tests
         public const string SilentPort = "/dev/ttyUSB8";
         public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
 
+        /// <summary>
+        /// A port whose other end the test itself answers, through a loopback TCP connection that
+        /// socat joins to the pty (a second pty would echo the requests back).
+        /// </summary>
+        public const string LoopPort = "/dev/ttyUSB6";
+        public static readonly System.Collections.Generic.List<Process> Started = new System.Collections.Generic.List<Process>();
+        private static System.Net.Sockets.NetworkStream _loopEnd;
+
+        public static void StartLoop()
+        {
+            Started.Add(Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={LoopPort} tcp-listen:47123,bind=127.0.0.1,reuseaddr") { UseShellExecute = false }));
+            var end = DateTime.Now.AddSeconds(20);
+            while (!File.Exists(LoopPort) && DateTime.Now < end) Thread.Sleep(100);
+        }
+
+        public static Stream LoopEnd
+        {
+            get
+            {
+                if (_loopEnd == null) _loopEnd = new System.Net.Sockets.TcpClient("127.0.0.1", 47123).GetStream();
+                return _loopEnd;
+            }
+        }
+
         public static void Start(string port, string file)
         {
             var exe = Path.Combine(Stubs, "BmsDevice/bin/Debug/net48/BmsDevice.exe");
             var regs = file == null ? "/dev/null" : Path.Combine(Stubs, "BmsDevice", file);
-            Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} \"EXEC:mono {exe} {regs}\"") { UseShellExecute = false });
+            Started.Add(Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} \"EXEC:mono {exe} {regs}\"") { UseShellExecute = false }));
             var end = DateTime.Now.AddSeconds(20);
             while (!File.Exists(port) && DateTime.Now < end) Thread.Sleep(100);
             Assert.True(File.Exists(port), "no stand-in at " + port);
+        }
+    }
+
+    /// <summary>
+    /// Every test class shares the one window; the collection's fixture stops it after the last test.
+    /// </summary>
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppCollection.Lifetime>
+    {
+        public class Lifetime : IDisposable
+        {
+            public void Dispose()
+            {
+                App.StopTimers();
+                foreach (var socat in Bms.Started) socat.Kill();
+            }
         }
     }
 
@@ -61,6 +101,18 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// After the last test: the program's timers re-arm themselves from their callbacks, which keeps
+        /// Mono from unloading the test domain. Each gets a timer that does nothing in its place.
+        /// </summary>
+        public static void StopTimers()
+        {
+            if (_form == null) return;
+            foreach (var name in new[] { "_clockTimer", "_progressBarTimer", "_realToGridViewTimer", "_saveToDataBaseTimer", "_recTimer", "_uiShowTimer", "_monitorSendTimer" })
+                Set(name, new System.Threading.Timer(_ => { }));
+            Thread.Sleep(1000);
+        }
+
         private static FrmIndex _form;
         private static readonly object Gate = new object();
 
@@ -73,6 +125,7 @@ namespace Tests
                     if (_form != null) return _form;
                     Bms.Start(Bms.Port, "sample.txt");
                     Bms.Start(Bms.SilentPort, null);
+                    Bms.StartLoop();
                     var ready = new ManualResetEvent(false);
                     var ui = new Thread(() =>
                     {
@@ -103,7 +156,9 @@ namespace Tests
 
         public static T Get<T>(string name)
         {
-            return (T)Field(name).GetValue(Form);
+            var field = Field(name);
+            if (field != null) return (T)field.GetValue(Form);
+            return (T)typeof(FrmIndex).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
         public static void Set(string name, object value)

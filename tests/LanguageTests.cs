@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("App")]
     public class LanguageTests
     {
         [Fact]

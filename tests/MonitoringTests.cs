@@ -3,6 +3,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("App")]
     public class MonitoringTests
     {
         private static string Text(string control)

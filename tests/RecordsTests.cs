@@ -14,6 +14,7 @@ namespace Tests
     /// <summary>
     /// Real-time data, its database and Excel export, the stored records and the frame list.
     /// </summary>
+    [Collection("App")]
     public class RecordsTests
     {
         public RecordsTests()

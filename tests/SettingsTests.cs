@@ -7,6 +7,7 @@ namespace Tests
     /// <summary>
     /// The manual reads and writes of the parameters and system settings pages, against the BMS stand-in.
     /// </summary>
+    [Collection("App")]
     public class SettingsTests
     {
         public SettingsTests()

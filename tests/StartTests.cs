@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("App")]
     public class StartTests
     {
         [Fact]

@@ -344,17 +344,17 @@ namespace BMSEnergyStorageStation
                 bms_SerialPort.BaudRate = Baudrate;
                 bms_SerialPort.Open();
                 IsBtnOpened = true;
-                if (Type.GetType("Mono.Runtime") != null)
+                if (Type.GetType("Mono.Runtime") != null && _monoReader == null)
                 {
-                    // Mono never raises DataReceived on Linux: while the port is open, hand what
-                    // arrives to the same handler.
-                    new Thread(() =>
+                    // Mono never raises DataReceived on Linux: one reader hands what arrives on the
+                    // open port to the same handler, through every close and reopen.
+                    _monoReader = new Thread(() =>
                     {
-                        while (IsBtnOpened)
+                        while (true)
                         {
                             try
                             {
-                                if (bms_SerialPort.IsOpen && bms_SerialPort.BytesToRead > 0)
+                                if (IsBtnOpened && bms_SerialPort.IsOpen && bms_SerialPort.BytesToRead > 0)
                                     bms_SerialPort_DataReceived(bms_SerialPort, null);
                             }
                             catch
@@ -362,7 +362,8 @@ namespace BMSEnergyStorageStation
                             }
                             Thread.Sleep(5);
                         }
-                    }) { IsBackground = true }.Start();
+                    }) { IsBackground = true };
+                    _monoReader.Start();
                 }
                 return true;
             }

@@ -146,6 +146,7 @@ namespace BMSEnergyStorageStation
         private readonly Queue<ReEntity> _recEntityQue = new Queue<ReEntity>();
         private readonly Queue<byte[]> _recFrame = new Queue<byte[]>();
         private bool IsShowFrame;
+        private Thread _monoReader;
 
         /// <summary>
         /// 地址列表的最大地址；每个地址的监控数据都在 _collectedInfoDic 中
