@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -78,7 +79,7 @@ namespace Tests
             public void Dispose()
             {
                 App.StopTimers();
-                foreach (var socat in Bms.Started) socat.Kill();
+                foreach (var socat in Bms.Started.Where(p => !p.HasExited)) socat.Kill();
             }
         }
     }
