@@ -148,12 +148,11 @@ namespace Tests
             App.Click("btnProtocolRead");
             App.WaitForText("cmbxRs485Prl", "RS485 0x01");
             Assert.Equal("CAN 0x02", App.TextOf("cmbxCanPrl"));
+            App.SetText("cmbxBmsAddrSet", "");
             App.Click("btnBmsAddrRead");
-            App.WaitForMessage("读取完成。");
-            Assert.Equal("0", App.TextOf("cmbxBmsAddrSet"));
+            App.WaitForText("cmbxBmsAddrSet", "0");
             App.Click("btnProtectGet");
-            App.WaitForMessage("读取完成。");
-            Assert.True(App.Ui(() => App.Get<CheckBox>("chkBit1").Checked && App.Get<CheckBox>("chkBit14").Checked));
+            App.WaitFor(() => App.Get<CheckBox>("chkBit1").Checked && App.Get<CheckBox>("chkBit14").Checked, "protect bits");
             Assert.False(App.Ui(() => App.Get<CheckBox>("chkBit15").Checked));
             App.Click("btnBluetoothGet");
             App.WaitForText("txtBluetoothName", "BMS-BT-A");

@@ -3188,11 +3188,13 @@ namespace BMSEnergyStorageStation
             // 
             this.chkBit6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit6.Name = "chkBit6";
+            this.chkBit6.Text = "位6";
             // 
             // chkBit7
             // 
             this.chkBit7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit7.Name = "chkBit7";
+            this.chkBit7.Text = "位7";
             // 
             // btnProtectSet
             // 
@@ -3205,41 +3207,49 @@ namespace BMSEnergyStorageStation
             // 
             this.chkBit8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit8.Name = "chkBit8";
+            this.chkBit8.Text = "位8";
             // 
             // chkBit9
             // 
             this.chkBit9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit9.Name = "chkBit9";
+            this.chkBit9.Text = "位9";
             // 
             // chkBit10
             // 
             this.chkBit10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit10.Name = "chkBit10";
+            this.chkBit10.Text = "位10";
             // 
             // chkBit11
             // 
             this.chkBit11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit11.Name = "chkBit11";
+            this.chkBit11.Text = "位11";
             // 
             // chkBit12
             // 
             this.chkBit12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit12.Name = "chkBit12";
+            this.chkBit12.Text = "位12";
             // 
             // chkBit13
             // 
             this.chkBit13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit13.Name = "chkBit13";
+            this.chkBit13.Text = "位13";
             // 
             // chkBit14
             // 
             this.chkBit14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit14.Name = "chkBit14";
+            this.chkBit14.Text = "位14";
             // 
             // chkBit15
             // 
             this.chkBit15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit15.Name = "chkBit15";
+            this.chkBit15.Text = "位15";
             // 
             // tableLayoutPanel43
             // 
@@ -3333,8 +3343,8 @@ namespace BMSEnergyStorageStation
             this.tbpnlSN.Name = "tbpnlSN";
             this.tbpnlSN.RowCount = 4;
             this.tbpnlSN.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-            this.tbpnlSN.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
-            this.tbpnlSN.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
+            this.tbpnlSN.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 42F));
+            this.tbpnlSN.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 42F));
             this.tbpnlSN.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             // 
             // btnIntoTestModel
@@ -4041,26 +4051,31 @@ namespace BMSEnergyStorageStation
             // 
             this.chkBit1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit1.Name = "chkBit1";
+            this.chkBit1.Text = "位1";
             // 
             // chkBit2
             // 
             this.chkBit2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit2.Name = "chkBit2";
+            this.chkBit2.Text = "位2";
             // 
             // chkBit3
             // 
             this.chkBit3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit3.Name = "chkBit3";
+            this.chkBit3.Text = "位3";
             // 
             // chkBit4
             // 
             this.chkBit4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit4.Name = "chkBit4";
+            this.chkBit4.Text = "位4";
             // 
             // chkBit5
             // 
             this.chkBit5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkBit5.Name = "chkBit5";
+            this.chkBit5.Text = "位5";
             // 
             // tableLayoutPanel11
             // 
