@@ -170,7 +170,7 @@ namespace Tests
         public static object Call(string method, params object[] args)
         {
             return typeof(FrmIndex).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-                .Invoke(method == null ? null : Form, args);
+                .Invoke(Form, args);
         }
 
         /// <summary>
