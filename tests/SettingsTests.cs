@@ -15,11 +15,15 @@ namespace Tests
             App.UseBms();
         }
 
+        /// <summary>
+        /// Reads the parameters and waits for the last box: the reply is decoded after the message shows.
+        /// </summary>
         private static void ReadParams()
         {
-            App.SetText("txtParam1025", "");
+            App.SetText("txtParam1090", "");
             App.Click("btnReadParams");
             App.WaitForMessage("读取完成。");
+            App.WaitFor(() => App.Get<Control>("txtParam1090").Text != "", "the last parameter");
         }
 
         [Fact]
@@ -114,11 +118,11 @@ namespace Tests
             App.SetText("txtFullCapi", "98000");
             App.Click("btnCapiWrite");
             App.WaitForMessage("设置成功。");
-            App.SetText("txtRemainCapi", "");
+            foreach (var box in new[] { "txtRemainCapi", "txtFullCapi", "txtDesignCapi" }) App.SetText(box, "");
             App.Click("button4");
-            App.WaitForText("txtRemainCapi", "72000");
+            App.WaitForText("txtDesignCapi", "100000");
+            Assert.Equal("72000", App.TextOf("txtRemainCapi"));
             Assert.Equal("98000", App.TextOf("txtFullCapi"));
-            Assert.Equal("100000", App.TextOf("txtDesignCapi"));
         }
 
         [Fact]
@@ -147,7 +151,7 @@ namespace Tests
             App.WaitForText("lblBmsTime", "2026-12-13 12:30:00");
             App.Click("btnProtocolRead");
             App.WaitForText("cmbxRs485Prl", "RS485 0x01");
-            Assert.Equal("CAN 0x02", App.TextOf("cmbxCanPrl"));
+            App.WaitForText("cmbxCanPrl", "CAN 0x02");
             App.SetText("cmbxBmsAddrSet", "");
             App.Click("btnBmsAddrRead");
             App.WaitForText("cmbxBmsAddrSet", "0");
