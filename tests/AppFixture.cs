@@ -21,10 +21,6 @@ namespace System.Runtime.CompilerServices
 namespace Tests
 {
     /// <summary>
-    /// One FrmIndex for all tests, started as Program.Main starts it, on its own UI thread.
-    /// Closing it ends the process (FrmIndex_FormClosing), so no test closes it.
-    /// </summary>
-    /// <summary>
     /// The BMS stand-in (stubs/BmsDevice) on pseudo serial ports made by socat, as stubs/start-bms.sh makes them.
     /// </summary>
     public static class Bms
@@ -84,6 +80,10 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// One FrmIndex for all tests, started as Program.Main starts it, on its own UI thread.
+    /// Closing it ends the process (FrmIndex_FormClosing), so no test closes it.
+    /// </summary>
     public static class App
     {
         /// <summary>

@@ -9,11 +9,6 @@ namespace BMSEnergyStorageStation
     public static class LanguagePack
     {
         /// <summary>
-        ///  当前语言，默认语言种类=系统当前语言
-        ///  英语："en","en-US","zh-Hans"
-        ///  中文："zh-CN"
-        /// </summary>
-        /// <summary>
         /// 语言包中消息的编号
         /// </summary>
         public static class LangConfig
@@ -21,6 +16,11 @@ namespace BMSEnergyStorageStation
             public const double Msg_SerialPortEnum_None = 7;
         }
 
+        /// <summary>
+        ///  当前语言，默认语言种类=系统当前语言
+        ///  英语："en","en-US","zh-Hans"
+        ///  中文："zh-CN"
+        /// </summary>
         public static string LanguageName = "";
         
         /// <summary>

@@ -96,11 +96,7 @@ namespace BmsDevice
             reply = null;
             if (buffer.Count < 8) return false;
             int length = 8;
-            if (buffer[1] == 0x10)
-            {
-                if (buffer.Count < 7) return false;
-                length = 9 + buffer[6];
-            }
+            if (buffer[1] == 0x10) length = 9 + buffer[6];
             if (buffer.Count < length) return false;
             var frame = buffer.GetRange(0, length).ToArray();
             if (Crc(frame, length - 2) != (frame[length - 2] | frame[length - 1] << 8))
