@@ -37,6 +37,23 @@ namespace Tests
             Assert.Equal("56.00", App.TextOf("txtParam1082"));
         }
 
+        /// <summary>
+        /// The wait panel starts hidden; under Mono it must still be a window on the form, where its
+        /// parent places it, and not on Mono's hidden parking window.
+        /// </summary>
+        [Fact]
+        public void ReadWithThePortClosedShowsItsMessageOnTheForm()
+        {
+            App.Click("btnOpenOrClose");
+            App.Click("btnReadParams");
+            App.WaitForMessage("请先打开串口");
+            App.Ui(() =>
+            {
+                var panel = App.Get<Control>("pnlWaitMsg");
+                Assert.Equal(panel.Parent.PointToScreen(panel.Location), panel.PointToScreen(System.Drawing.Point.Empty));
+            });
+        }
+
         [Fact]
         public void ParameterWriteThenFactoryReset()
         {

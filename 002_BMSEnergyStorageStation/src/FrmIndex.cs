@@ -220,12 +220,14 @@ namespace BMSEnergyStorageStation
         /// <summary>
         /// Mono makes a missing window handle on the thread that first invokes on the control, and
         /// then never runs what the timers' threads invoke on it: make every handle on the UI thread.
+        /// A hidden control made before its parent has a handle stays on Mono's hidden parking window
+        /// when it is shown later (pnlWaitMsg): each parent's handle is made first, the form's first of all.
         /// </summary>
         private static void CreateHandles(Control parent)
         {
+            var handle = parent.Handle;
             foreach (Control control in parent.Controls)
             {
-                var handle = control.Handle;
                 CreateHandles(control);
             }
         }
