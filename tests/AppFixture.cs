@@ -75,7 +75,12 @@ namespace Tests
             public void Dispose()
             {
                 App.StopTimers();
-                foreach (var socat in Bms.Started.Where(p => !p.HasExited)) socat.Kill();
+                // SIGTERM, not Kill's SIGKILL: socat then removes its /dev/ttyUSB link.
+                foreach (var socat in Bms.Started.Where(p => !p.HasExited))
+                {
+                    Process.Start("kill", socat.Id.ToString()).WaitForExit();
+                    socat.WaitForExit(5000);
+                }
             }
         }
     }
