@@ -45,6 +45,23 @@ namespace Tests
             var label = new Label { Text = "x" };
             LanguagePack.GetLanguageText(123456, "默认", label);
             Assert.Equal("", label.Text);
+
+            // A control row with an id tags its control; the next pass (a language switch) finds it by that id.
+            var page = new Form { Name = "FrmPage" };
+            page.Controls.Add(label);
+            label.Name = "lblTagged";
+            var row = new TextLanguageEntity { Id = 9001, TextType = "text", ControlName = "lblTagged", Text = "已标记" };
+            LanguagePack.ControlLanguagePack.Add(row);
+            try
+            {
+                LanguagePack.LanguageShowToUi(page, page.Controls);
+                LanguagePack.LanguageShowToUi(page, page.Controls);
+                Assert.Equal("已标记", label.Text);
+            }
+            finally
+            {
+                LanguagePack.ControlLanguagePack.Remove(row);
+            }
         }
     }
 }

@@ -603,14 +603,16 @@ namespace BMSEnergyStorageStation
             }
             else
             {
-                FrmMsg mf = new FrmMsg();
-                mf.Owner = parentFrm;
-                mf.Title = title;
-                mf.Msg = msg;
-                // Brings the owner forward before the modal dialog opens so the dialog appears
-                // over it.
-                parentFrm.Activate();
-                return mf.ShowDialog();
+                using (FrmMsg mf = new FrmMsg())
+                {
+                    mf.Owner = parentFrm;
+                    mf.Title = title;
+                    mf.Msg = msg;
+                    // Brings the owner forward before the modal dialog opens so the dialog appears
+                    // over it.
+                    parentFrm.Activate();
+                    return mf.ShowDialog();
+                }
             }
         }
 
@@ -630,10 +632,12 @@ namespace BMSEnergyStorageStation
             }
             else
             {
-                FrmAsk mf = new FrmAsk();
-                mf.Owner = parentFrm;
-                mf.Msg = msg;
-                return mf.ShowDialog();
+                using (FrmAsk mf = new FrmAsk())
+                {
+                    mf.Owner = parentFrm;
+                    mf.Msg = msg;
+                    return mf.ShowDialog();
+                }
             }
         }
 

@@ -117,10 +117,11 @@ namespace BMSEnergyStorageStation
                         case 03:
                             var registerLength = _surplusBytes[2];
                             // The byte count must equal two bytes per requested register; with 10
-                            // registers it must be 20, otherwise the buffer is kept and the next
-                            // chunk is awaited.
+                            // registers it must be 20, otherwise the request fails: the count byte
+                            // is already in the buffer and no later chunk changes it.
                             if (registerLength != _serialPortSendInfo.RegisterNum * 2)
                             {
+                                _serialPortSendInfo.IsMonitorRecFinished = EnumObj.RequestResult.Fail;
                                 return;
                             }
                             // Address, command, count and two checksum bytes add 5 to the data

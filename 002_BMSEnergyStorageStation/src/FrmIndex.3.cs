@@ -839,8 +839,8 @@ namespace BMSEnergyStorageStation
             }
             if (!string.IsNullOrEmpty(warnStr))
             {
-                // Removes doubled separators and then any leading or trailing comma.
-                warnStr = warnStr.Replace(",,", "");
+                // Folds doubled separators into one and then trims any leading or trailing comma.
+                warnStr = warnStr.Replace(",,", ",");
                 warnStr = warnStr.TrimEnd(',').TrimStart(',');
             }
             warnStr = string.IsNullOrEmpty(warnStr) ? LanguagePack.GetLanguageText(659, "无", null) : warnStr;

@@ -97,7 +97,7 @@ namespace BMSEnergyStorageStation
                 // Every entry adds a trailing comma, so trimming leaves a list like "A,B". When
                 // nothing is set, the "none" text is shown instead, which callers look for with
                 // Contains.
-                returnStr = returnStr.Replace(",,", "");
+                returnStr = returnStr.Replace(",,", ",");
                 returnStr = returnStr.TrimEnd(',').TrimStart(',');
             }
             returnStr = string.IsNullOrEmpty(returnStr) ? LanguagePack.GetLanguageText(659, "无") : returnStr;
@@ -154,7 +154,7 @@ namespace BMSEnergyStorageStation
 
             if (!string.IsNullOrEmpty(returnStr))
             {
-                returnStr = returnStr.Replace(",,", "");
+                returnStr = returnStr.Replace(",,", ",");
                 returnStr = returnStr.TrimEnd(',').TrimStart(',');
             }
             returnStr = string.IsNullOrEmpty(returnStr) ? LanguagePack.GetLanguageText(659, "无") : returnStr;
@@ -359,9 +359,9 @@ namespace BMSEnergyStorageStation
                         CommonMethod.RecAndSendViewRowAdd(gridVwSendAndRec, info);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                _log.WriteErrorLog(ex.Message, ex);
             }
         }
         private void Analysis_Monitor(ReEntity entity)
@@ -680,14 +680,13 @@ namespace BMSEnergyStorageStation
                 if (!SaveTimeDic.ContainsKey(ci.Address))
                     SaveTimeDic.Add(ci.Address, DateTime.Now.AddMinutes(-1));
 
-                // Only the seconds field is compared, wrapped into 0..59. For example, a save at
-                // :50 and a reception at :05 gives 5 - 50 + 60 = 15. Any gap of a minute or more
-                // therefore counts modulo 60, so SaveInterval is only useful below 60.
-                int recTimeInterval = ci.RecTime.Second - SaveTimeDic[ci.Address].Second;
+                // The whole seconds since the last save of this address; the first record of an
+                // address counts as a minute after its last save.
+                int recTimeInterval = (int)(ci.RecTime - SaveTimeDic[ci.Address]).TotalSeconds;
                 if (recTimeInterval < 0)
                 {
-                    // This adds 60 to a negative difference to undo the wrap at the minute
-                    // boundary.
+                    // A clock set back gives a negative difference: only the seconds fields are
+                    // compared then, so saving goes on.
                     recTimeInterval = 60 + ci.RecTime.Second - SaveTimeDic[ci.Address].Second;
                 }
                 if (recTimeInterval >= SaveInterval)

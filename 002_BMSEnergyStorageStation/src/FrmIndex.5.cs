@@ -181,9 +181,9 @@ namespace BMSEnergyStorageStation
             }
             if (!string.IsNullOrEmpty(warningFlag))
             {
-                // An empty translated text leaves ",," in the list, which is removed here. Leading
-                // and trailing commas are then trimmed.
-                warningFlag = warningFlag.Replace(",,", "");
+                // An empty translated text leaves ",," in the list, which becomes one comma here.
+                // Leading and trailing commas are then trimmed.
+                warningFlag = warningFlag.Replace(",,", ",");
                 warningFlag = warningFlag.TrimEnd(',').TrimStart(',');
             }
             // No bits set gives the "无" text instead of an empty string.
@@ -264,7 +264,7 @@ namespace BMSEnergyStorageStation
 
             if (!string.IsNullOrEmpty(protectionFlag))
             {
-                protectionFlag = protectionFlag.Replace(",,", "");
+                protectionFlag = protectionFlag.Replace(",,", ",");
                 protectionFlag = protectionFlag.TrimEnd(',').TrimStart(',');
             }
             protectionFlag = string.IsNullOrEmpty(protectionFlag) ? (LanguagePack.GetLanguageText(659.0, "无")) : protectionFlag;
@@ -475,7 +475,7 @@ namespace BMSEnergyStorageStation
 
             if (!string.IsNullOrEmpty(faultFlag))
             {
-                faultFlag = faultFlag.Replace(",,", "");
+                faultFlag = faultFlag.Replace(",,", ",");
                 faultFlag = faultFlag.TrimEnd(',').TrimStart(',');
             }
             // No mapped bits set gives the "无" text.

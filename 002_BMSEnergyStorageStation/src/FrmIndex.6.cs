@@ -527,9 +527,8 @@ namespace BMSEnergyStorageStation {
 
             for (int i = 1; i <= ci.TempCount; i++) {
                 double colIndex = 900 + i;
-                // Unlike the voltage loop, this loop does not check that the key exists. A missing
-                // index throws and the row is dropped.
-                if (ci.CellsTemperatureDic[i] == null) {
+                // Missing temperatures are skipped, as in the voltage loop.
+                if (!ci.CellsTemperatureDic.ContainsKey(i) || ci.CellsTemperatureDic[i] == null) {
                     continue;
                 } else {
                     string val = ((double)ci.CellsTemperatureDic[i]).ToString("f1");

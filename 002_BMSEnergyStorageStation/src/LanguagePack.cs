@@ -116,8 +116,8 @@ namespace BMSEnergyStorageStation
                         TextLanguageEntity te = new TextLanguageEntity()
                                         {
                                             LanguageName=LanguageName,
-                                            Id = double.Parse(row.GetCell(0).NumericCellValue.ToString()),
-                                            TextType = row.GetCell(1).StringCellValue??"",
+                                            Id = d,
+                                            TextType = Convert.ToString(row.GetCell(1)),
                                             ControlName = Convert.ToString(row.GetCell(2)).StartsWith("--") ? "" : Convert.ToString(row.GetCell(2)),
                                             Description = Convert.ToString(row.GetCell(3)).StartsWith("--") ? "" : Convert.ToString(row.GetCell(3)),
                                             Text = Convert.ToString(row.GetCell(targetColumnIndex)).StartsWith("--") ? "" : Convert.ToString(row.GetCell(targetColumnIndex))  //这样不会出现null
@@ -259,7 +259,7 @@ namespace BMSEnergyStorageStation
                     if (dv.ColumnCount > 0)
                     {
                         int n = 0;
-                        foreach (DataGridViewTextBoxColumn col in dv.Columns)
+                        foreach (DataGridViewColumn col in dv.Columns)
                         {
                             double.TryParse(Convert.ToString(col.Tag), out double cId);
 
@@ -321,7 +321,7 @@ namespace BMSEnergyStorageStation
         /// <returns></returns>
         public static TextLanguageEntity GetLanguageEntityById(double id, string chineseDescription = null)
         {
-            TextLanguageEntity te = MessageLanguagePack.Find(t => t.Id == id);
+            TextLanguageEntity te = MessageLanguagePack.Find(t => t.Id == id) ?? ControlLanguagePack.Find(t => t.Id == id);
 
             return te;
         }

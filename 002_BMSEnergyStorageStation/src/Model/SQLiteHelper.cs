@@ -53,22 +53,24 @@ namespace BMSEnergyStorageStation.Model
         /// <returns>-1：异常，</returns>
         public int SaveData(List<Dictionary<double, string>> rows)
         {
-            // Any exception is logged and 0 is returned, so callers cannot tell a thrown error
-            // apart from an insert that added no rows.
+            // Any exception is logged and -1 is returned; the connection is closed either way.
             try
             {
                 _rows = rows;
                 // Table creation takes its column list from the first row, so an empty list throws
-                // here and ends up as 0.
+                // here and ends up as -1.
                 CreateTable();//创建表
                 var resultCount = FillTable();//入库
-                CloseDatabase();//关闭
                 return resultCount;
             }
             catch(Exception ex)
             {
                 _log.WriteErrorLog(ex.Message, ex);
-                return 0;
+                return -1;
+            }
+            finally
+            {
+                CloseDatabase();//关闭
             }
         }
 
@@ -401,8 +403,9 @@ namespace BMSEnergyStorageStation.Model
                 return resultCount;
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                _log.WriteErrorLog(ex.Message, ex);
                 return -1;
             }
         }
