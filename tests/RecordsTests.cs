@@ -47,7 +47,7 @@ namespace Tests
                 App.Ui(() => App.Get<CheckBox>("chk_DisPlayRealTimeData").Checked = false);
                 App.Ui(() => App.Get<CheckBox>("chk_AutoSave").Checked = false);
             }
-            string table = App.Get<string>("_atuoSaveTableName");
+            string table = App.Get<string>("_autoSaveTableName");
             Assert.True(new SQLiteHelper(table).GetDatas().Rows.Count > 0);
 
             // The export-history page lists the table.

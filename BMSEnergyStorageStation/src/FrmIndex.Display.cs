@@ -561,11 +561,11 @@ namespace BMSEnergyStorageStation
                 // After the first byte arrives, the whole manual response gets waitTime, for
                 // example 2000 ms for reads and 1100 ms for writes from the methods below.
                 DateTime timeWaitRecFinished = DateTime.Now.AddMilliseconds(waitTime);
-                while (_serialPortSendInfo.IsManuallyAnalysisFinshed == RequestResult.Reqesting && DateTime.Now < timeWaitRecFinished)
+                while (_serialPortSendInfo.IsManuallyAnalysisFinished == RequestResult.Reqesting && DateTime.Now < timeWaitRecFinished)
                 {
                     Thread.Sleep(1);
                 }
-                if (_serialPortSendInfo.IsManuallyAnalysisFinshed == RequestResult.Reqesting)
+                if (_serialPortSendInfo.IsManuallyAnalysisFinished == RequestResult.Reqesting)
                 {
                     response.Msg = LanguagePack.GetLanguageText(79, "通讯超时");
                     response.Result = RequestResult.TimeOut;
@@ -576,7 +576,7 @@ namespace BMSEnergyStorageStation
                     response.s4_Bytes = _serialPortSendInfo.RecPwdBytes;
                     response.RecCode = _serialPortSendInfo.RecCode;
                     response.Msg = GetMsgByErrorCode(_serialPortSendInfo.RecCode.Value);
-                    response.Result = _serialPortSendInfo.IsManuallyAnalysisFinshed;
+                    response.Result = _serialPortSendInfo.IsManuallyAnalysisFinished;
                 }
             }
             else
@@ -586,7 +586,7 @@ namespace BMSEnergyStorageStation
             }
             // Return to None so the next manual command waits for a fresh result rather than
             // returning this one.
-            _serialPortSendInfo.IsManuallyAnalysisFinshed = RequestResult.None;//为等待下次 手动发送命令前需要设置为初始值
+            _serialPortSendInfo.IsManuallyAnalysisFinished = RequestResult.None;//为等待下次 手动发送命令前需要设置为初始值
             return response;
         }
         #endregion
@@ -676,7 +676,7 @@ namespace BMSEnergyStorageStation
                 // Runs on every exit, including the early return. The delay gives the board time
                 // to recover before monitoring resumes, because the board stopped answering when
                 // monitoring restarted straight after a manual command.
-                Thread.Sleep(DefautlWaitTime);
+                Thread.Sleep(DefaultWaitTime);
                 if (needMonitorContinue)
                 {
                     MonitorContinue();

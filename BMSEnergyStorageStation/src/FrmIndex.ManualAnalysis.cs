@@ -260,15 +260,13 @@ namespace BMSEnergyStorageStation
                                 ushort val1039 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 CommonMethod.SetControlText(txtParam1039, (val1039 * 100).ToString());
                                 break;
-                            // The variable names do not match the register numbers. Only the case
-                            // label decides which register feeds which box.
                             case 1042:
-                                ushort val1046 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                CommonMethod.SetControlText(txtParam1042, val1046 + "");
+                                ushort val1042 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                                CommonMethod.SetControlText(txtParam1042, val1042 + "");
                                 break;
                             case 1043:
-                                ushort val1047 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                CommonMethod.SetControlText(txtParam1043, val1047 + "");
+                                ushort val1043 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                                CommonMethod.SetControlText(txtParam1043, val1043 + "");
                                 break;
                             case 1044:
                                 ushort val1044 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
@@ -279,12 +277,12 @@ namespace BMSEnergyStorageStation
                                 CommonMethod.SetControlText(txtParam1045, val1045.ToString());
                                 break;
                             case 1046:
-                                ushort val1046_1 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                CommonMethod.SetControlText(txtParam1046, (val1046_1 * 10).ToString());
+                                ushort val1046 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                                CommonMethod.SetControlText(txtParam1046, (val1046 * 10).ToString());
                                 break;
                             case 1047:
-                                ushort val1047_1 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                CommonMethod.SetControlText(txtParam1047, val1047_1.ToString());
+                                ushort val1047 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                                CommonMethod.SetControlText(txtParam1047, val1047.ToString());
                                 break;
                             case 1048:
                                 ushort val1048 = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
@@ -500,11 +498,11 @@ namespace BMSEnergyStorageStation
                         byte month = li_bms[bmsi++];
                         byte day = li_bms[bmsi++];
                         byte hour = li_bms[bmsi++];
-                        byte minite = li_bms[bmsi++];
+                        byte minute = li_bms[bmsi++];
                         byte second = li_bms[bmsi++];
                         string time = string.Format("{0}-{1}-{2} {3}:{4}:{5}",
                             year, month > 9 ? month + "" : "0" + month, day > 9 ? day + "" : "0" + day,
-                            hour > 9 ? hour + "" : "0" + hour, minite > 9 ? minite + "" : "0" + minite, second > 9 ? second + "" : "0" + second);
+                            hour > 9 ? hour + "" : "0" + hour, minute > 9 ? minute + "" : "0" + minute, second > 9 ? second + "" : "0" + second);
                         CommonMethod.SetControlText(lblBmsTime, time);
                     }
                     else if (dicManual.ContainsKey("SN"))
@@ -530,7 +528,7 @@ namespace BMSEnergyStorageStation
                         // without moving the bytes.
                         List<byte> li = dicManual["LOG"];
                         int i = 0;
-                        Store _store = new Store()
+                        Store store = new Store()
                         {
                             Index = liFirstAddr,
                             Year = li[i++] + 2000,
@@ -540,7 +538,7 @@ namespace BMSEnergyStorageStation
                             Minute = li[i++],
                             Second = li[i++],
                             PackCurrent = (short)((li[i++] << 8) + li[i++]) * 0.01,
-                            PackVotage = ((ushort)((li[i++] << 8) + li[i++])) * 0.01,
+                            PackVoltage = ((ushort)((li[i++] << 8) + li[i++])) * 0.01,
                             RemainCapacity = ((ushort)((li[i++] << 8) + li[i++])) * 0.01,
                             FullCapacity = ((ushort)((li[i++] << 8) + li[i++])) * 0.01,
                             Cycle = (ushort)((li[i++] << 8) + li[i++]),
@@ -565,21 +563,21 @@ namespace BMSEnergyStorageStation
                         // list shows "--" instead of -3276.8.
                         if (hi == 0x80 && lw == 0x00)
                         {
-                            _store.Mos = null;
+                            store.Mos = null;
                         }
                         else
                         {
-                            _store.Mos = (short)((hi << 8) + lw) * 0.1;
+                            store.Mos = (short)((hi << 8) + lw) * 0.1;
                         }
                         byte hi1 = li[i++];
                         byte lw1 = li[i++];
                         if (hi1 == 0x80 && lw1 == 0x00)
                         {
-                            _store.EnvTemp = null;
+                            store.EnvTemp = null;
                         }
                         else
                         {
-                            _store.EnvTemp = (short)((hi1 << 8) + lw1) * 0.1;
+                            store.EnvTemp = (short)((hi1 << 8) + lw1) * 0.1;
                         }
                         // All 32 voltage slots are always read, even those beyond CellCount, so
                         // that i reaches the temperature block at the right offset. Only cells 1
@@ -588,19 +586,19 @@ namespace BMSEnergyStorageStation
                         for (int ii = 1; ii <= 32; ii++)
                         {
                             ushort val = (ushort)((li[i++] << 8) + li[i++]);
-                            if (ii > _store.CellCount)
+                            if (ii > store.CellCount)
                             {
                                 continue;
                             }
                             else
                             {
-                                if (!_store.CellVoltDic.ContainsKey(ii))
+                                if (!store.CellVoltDic.ContainsKey(ii))
                                 {
-                                    _store.CellVoltDic.Add(ii, val * 1.0);
+                                    store.CellVoltDic.Add(ii, val * 1.0);
                                 }
                                 else
                                 {
-                                    _store.CellVoltDic[ii] = val * 1.0;
+                                    store.CellVoltDic[ii] = val * 1.0;
                                 }
                             }
                         }
@@ -609,31 +607,31 @@ namespace BMSEnergyStorageStation
                         for (int ii = 1; ii <= 8; ii++)
                         {
                             short val = (short)((li[i++] << 8) + li[i++]);
-                            if (ii > _store.TempCount)
+                            if (ii > store.TempCount)
                             {
                                 continue;
                             }
                             else
                             {
-                                if (!_store.CellTempDic.ContainsKey(ii))
+                                if (!store.CellTempDic.ContainsKey(ii))
                                 {
-                                    _store.CellTempDic.Add(ii, val * 0.1);
+                                    store.CellTempDic.Add(ii, val * 0.1);
                                 }
                                 else
                                 {
-                                    _store.CellTempDic[ii] = val * 0.1;
+                                    store.CellTempDic[ii] = val * 0.1;
                                 }
                             }
                         }
-                        StoreFormat(_store);
+                        StoreFormat(store);
                     }
                 }
                 // A read reply counts as success for a pending manual request even when no
                 // register matched a case.
-                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinshed == RequestResult.Reqesting)
+                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinished == RequestResult.Reqesting)
                 {
                     _serialPortSendInfo.RecCode = 0x00;
-                    _serialPortSendInfo.IsManuallyAnalysisFinshed = RequestResult.Success;
+                    _serialPortSendInfo.IsManuallyAnalysisFinished = RequestResult.Success;
                 }
             }
             else if (fun == (byte)FuncEnum.AnswerException)//异常响应
@@ -641,20 +639,20 @@ namespace BMSEnergyStorageStation
                 // For an exception reply the third byte is the error code. It is passed on through
                 // RecCode, and the request is marked failed.
                 byte errorCode = entity.Datas[2];
-                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinshed == RequestResult.Reqesting)
+                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinished == RequestResult.Reqesting)
                 {
                     _serialPortSendInfo.RecCode = errorCode;
-                    _serialPortSendInfo.IsManuallyAnalysisFinshed = RequestResult.Fail;
+                    _serialPortSendInfo.IsManuallyAnalysisFinished = RequestResult.Fail;
                 }
             }
             else if (fun == (byte)FuncEnum.WriteRegister_16)
             {
                 // A write reply carries no data that needs checking, so success is reported with
                 // code 0.
-                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinshed == RequestResult.Reqesting)
+                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinished == RequestResult.Reqesting)
                 {
                     _serialPortSendInfo.RecCode = 0x00;
-                    _serialPortSendInfo.IsManuallyAnalysisFinshed = RequestResult.Success;
+                    _serialPortSendInfo.IsManuallyAnalysisFinished = RequestResult.Success;
                 }
             }
             else if (fun == (byte)FuncEnum.ShiedingWriteRespond_90)
@@ -662,10 +660,10 @@ namespace BMSEnergyStorageStation
                 // This reply is handled like an exception. Its third byte becomes RecCode, and the
                 // request fails.
                 byte errorCode = entity.Datas[2];
-                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinshed == RequestResult.Reqesting)
+                if (_serialPortSendInfo.CmdType == CmdType.Manually && _serialPortSendInfo.IsManuallyAnalysisFinished == RequestResult.Reqesting)
                 {
                     _serialPortSendInfo.RecCode = errorCode;
-                    _serialPortSendInfo.IsManuallyAnalysisFinshed = RequestResult.Fail;
+                    _serialPortSendInfo.IsManuallyAnalysisFinished = RequestResult.Fail;
                 }
             }
         }
@@ -686,7 +684,7 @@ namespace BMSEnergyStorageStation
                     {120,st.Index+""},
                     {121,st.Date},
                     {125,st.PackCurrent.ToString("f2")},
-                    {124,st.PackVotage.ToString("f2")},
+                    {124,st.PackVoltage.ToString("f2")},
                     {126,st.RemainCapacity.ToString("f2")},
                     {127,st.FullCapacity.ToString("f2")},
                     {129,st.Cycle+""},
@@ -760,11 +758,11 @@ namespace BMSEnergyStorageStation
                 // The queue is read elsewhere, so the enqueue holds the same lock the reader uses.
                 lock (_listViewData[ListViewDataType.Store]._rowsQue)
                 {
-                    ViewRow wait = new ViewRow()
+                    ViewRow row = new ViewRow()
                     {
                         Cells = dicValues,
                     };
-                    _listViewData[ListViewDataType.Store]._rowsQue.Enqueue(wait);
+                    _listViewData[ListViewDataType.Store]._rowsQue.Enqueue(row);
                 }
             }
             catch

@@ -294,8 +294,8 @@ namespace BMSEnergyStorageStation
         {
             if (cmbx.InvokeRequired)
             {
-                CmbxAddEventCallBack callBar = CmbxAddEvent;
-                cmbx.Invoke(callBar, new object[] { cmbx, type });
+                CmbxAddEventCallBack callBack = CmbxAddEvent;
+                cmbx.Invoke(callBack, new object[] { cmbx, type });
             }
             else
             {
@@ -349,12 +349,12 @@ namespace BMSEnergyStorageStation
                 }
                 if (IsShowCmd && entity.Datas != null)
                 {
-                    string rectStr = "";
+                    string recStr = "";
                     for (int i = 0; i < entity.Datas.Length; i++)
                     {
-                        rectStr += entity.Datas[i].ToString("X2") + " ";
+                        recStr += entity.Datas[i].ToString("X2") + " ";
                     }
-                    RecAndSendData info = new RecAndSendData { TimeStr = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"), Direction = "↗", DataStr = rectStr };
+                    RecAndSendData info = new RecAndSendData { TimeStr = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"), Direction = "↗", DataStr = recStr };
                     if (IsShowCmd)
                         CommonMethod.RecAndSendViewRowAdd(gridVwSendAndRec, info);
                 }
@@ -375,8 +375,8 @@ namespace BMSEnergyStorageStation
                 byte registerByteCnt = entity.Datas[index++]; //寄存器数据字节数
                 byte registerCnt = (byte)((int)registerByteCnt / 2);//寄存器数量
 
-                int temp0 = 0;
-                int tempIndex = 0;
+                int indexHi = 0;
+                int indexLw = 0;
                 // Part 1 of a poll starts a fresh record. Later parts add to the same ci, so the
                 // parts must arrive in order, and part 1 must come before any other part.
                 if (entity.PartIndex == 1)
@@ -399,8 +399,8 @@ namespace BMSEnergyStorageStation
                 // count), and every value is big-endian: high byte first.
                 for (ushort rIndex = entity.RegisterStartAddress; rIndex < entity.RegisterStartAddress + registerCnt; rIndex++)
                 {
-                    temp0 = index;
-                    tempIndex = index + 1;
+                    indexHi = index;
+                    indexLw = index + 1;
 
                     if (rIndex >= 0x9b && rIndex <= 0xba)//单体电压
                     {
@@ -408,7 +408,7 @@ namespace BMSEnergyStorageStation
                         // 155, so 155 - 154 = 1). A raw value of 0xFFFF is stored as null, meaning
                         // no reading.
                         int indexKey = rIndex - 154;
-                        ushort temp = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                        ushort temp = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                         double? valFrom = temp >= 65535 ? null : (double?)temp;
                         if (!ci.CellsVoltDic.ContainsKey(indexKey))
                         {
@@ -425,8 +425,8 @@ namespace BMSEnergyStorageStation
                         // = 1). The pair 0x80 0x00 marks no reading. Other values are signed at
                         // 0.1 degree per step, so 0xFF 0x38 (-200) becomes -20.0.
                         int indexKey = rIndex - 186;
-                        bool isNull = entity.Datas[temp0] == 0x80 && entity.Datas[tempIndex] == 0x0;
-                        short sTemp = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                        bool isNull = entity.Datas[indexHi] == 0x80 && entity.Datas[indexLw] == 0x0;
+                        short sTemp = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                         if (!ci.CellsTemperatureDic.ContainsKey(indexKey))
                         {
                             ci.CellsTemperatureDic.Add(indexKey, isNull ? null : (double?)(sTemp * 0.1));
@@ -446,11 +446,11 @@ namespace BMSEnergyStorageStation
                             // eight. BalanceDic.Add throws on a duplicate key, so it only works
                             // because a new ci, with an empty dictionary, is built when PartIndex
                             // is 1.
-                            ci.BalanceDic.Add(16 * indexKey + i + 1, (entity.Datas[tempIndex] & CommonMethod.BitDic[i]) == CommonMethod.BitDic[i]);
+                            ci.BalanceDic.Add(16 * indexKey + i + 1, (entity.Datas[indexLw] & CommonMethod.BitDic[i]) == CommonMethod.BitDic[i]);
                         }
                         for (int i = 0; i <= 7; i++)
                         {
-                            ci.BalanceDic.Add(16 * indexKey + i + 8 + 1, (entity.Datas[temp0] & CommonMethod.BitDic[i]) == CommonMethod.BitDic[i]);
+                            ci.BalanceDic.Add(16 * indexKey + i + 8 + 1, (entity.Datas[indexHi] & CommonMethod.BitDic[i]) == CommonMethod.BitDic[i]);
                         }
                     }
                     else if (rIndex >= 0xD2 && rIndex <= 0xDB)//电池序列号
@@ -463,8 +463,8 @@ namespace BMSEnergyStorageStation
                         {
                             tempBytes.Clear();
                         }
-                        tempBytes.Add(entity.Datas[temp0]);
-                        tempBytes.Add(entity.Datas[tempIndex]);
+                        tempBytes.Add(entity.Datas[indexHi]);
+                        tempBytes.Add(entity.Datas[indexLw]);
                         if (rIndex == 0xDB)
                         {
                             string ver = System.Text.Encoding.ASCII.GetString(tempBytes.ToArray()).Replace("\0", "");
@@ -478,8 +478,8 @@ namespace BMSEnergyStorageStation
                         {
                             tempBytes.Clear();
                         }
-                        tempBytes.Add(entity.Datas[temp0]);
-                        tempBytes.Add(entity.Datas[tempIndex]);
+                        tempBytes.Add(entity.Datas[indexHi]);
+                        tempBytes.Add(entity.Datas[indexLw]);
                         if (rIndex == 0xe5)
                         {
                             string sn = System.Text.Encoding.ASCII.GetString(tempBytes.ToArray()).Replace("\0", "").Replace(" ", "");
@@ -494,8 +494,8 @@ namespace BMSEnergyStorageStation
                         {
                             tempBytes.Clear();
                         }
-                        tempBytes.Add(entity.Datas[temp0]);
-                        tempBytes.Add(entity.Datas[tempIndex]);
+                        tempBytes.Add(entity.Datas[indexHi]);
+                        tempBytes.Add(entity.Datas[indexLw]);
                         if (rIndex == 0xF9)
                         {
                             string packsn = System.Text.Encoding.ASCII.GetString(tempBytes.ToArray()).Replace("\0", "").Replace(" ", "");
@@ -514,7 +514,7 @@ namespace BMSEnergyStorageStation
                         // 256 - 223 = 33, which follows key 32 from register 0xBA. Changing either
                         // offset would make the two blocks overlap or leave a gap in CellsVoltDic.
                         int indexKey = rIndex - 223;
-                        ushort temp = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                        ushort temp = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
 
                         double? valFrom = temp >= 65535 ? null : (double?)temp;
 
@@ -534,8 +534,8 @@ namespace BMSEnergyStorageStation
                         // value is read signed at 0.1 degree per step, and 0xFFFF is stored as
                         // null.
                         int indexKey = rIndex - 343;
-                        ushort temp = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
-                        short stemp = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                        ushort temp = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                        short stemp = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
 
                         double? valFrom = temp >= 65535 ? null : (double?)(stemp * 0.1);
 
@@ -555,100 +555,100 @@ namespace BMSEnergyStorageStation
                         switch (rIndex)
                         {
                             case 0x0080:
-                                short current = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                short current = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.Current = (double)current * 0.01;
                                 break;
                             case 0x0081:
-                                ushort volt = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort volt = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.Voltage = (double)volt * 0.01;
                                 break;
                             case 0x0082:
-                                ushort soc = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort soc = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.Soc = (ushort)soc;
                                 break;
                             case 0x0083:
-                                ushort soh = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort soh = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.Soh = (ushort)soh;
                                 break;
                             case 0x0084:
-                                ushort residualCapacity = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort residualCapacity = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.RemainingCapacity = (double)residualCapacity * 0.01;
                                 break;
                             case 0x0085:
-                                ushort totalCapacity = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort totalCapacity = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.FullChargedCapacity = (double)totalCapacity * 0.01;
                                 break;
                             case 0x0086:
-                                ushort desCap = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort desCap = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.DesignCapacity = (double)desCap * 0.01;
                                 break;
                             case 0x0087:
-                                ushort cycleCount = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort cycleCount = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.CycleCount = (ushort)cycleCount;
                                 break;
 
                             case 0x0089://告警信息
-                                ci.WarningFlag = ShowWarningFlag(entity.Datas[temp0], entity.Datas[tempIndex]);
+                                ci.WarningFlag = ShowWarningFlag(entity.Datas[indexHi], entity.Datas[indexLw]);
 
                                 break;
 
                             case 0x008a:
-                                ci.ProtectionByte_Hig = entity.Datas[temp0];
-                                ci.ProtectionByte_Low = entity.Datas[tempIndex];
+                                ci.ProtectionByte_Hig = entity.Datas[indexHi];
+                                ci.ProtectionByte_Low = entity.Datas[indexLw];
                                 ci.ProtectionFlag = ShowProtectionFlag(ci.ProtectionByte_Hig, ci.ProtectionByte_Low);
                                 break;
                             case 0x008b://故障信息
                                 // Unlike the protection register, the arguments here are passed
                                 // low byte first.
-                                ci.FaultFlag = ShowFaultFlag(entity.Datas[tempIndex], entity.Datas[temp0]);
+                                ci.FaultFlag = ShowFaultFlag(entity.Datas[indexLw], entity.Datas[indexHi]);
                                 break;
                             case 0x008c://系统状态
-                                ci.SystemStatusByte_hi = entity.Datas[temp0];
-                                ci.SystemStatusByte_Lw = entity.Datas[tempIndex];
+                                ci.SystemStatusByte_hi = entity.Datas[indexHi];
+                                ci.SystemStatusByte_Lw = entity.Datas[indexLw];
                                 break;
                             case 0x008D://控制状态
-                                ci.Control_Hi = entity.Datas[temp0];
-                                ci.Control_Low = entity.Datas[tempIndex];
+                                ci.Control_Hi = entity.Datas[indexHi];
+                                ci.Control_Low = entity.Datas[indexLw];
                                 break;
                             case 0x008e:
-                                ushort csum = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort csum = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.ChargeSum = (ushort)csum;
                                 break;
                             case 0x008f:
-                                ushort dsum = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort dsum = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.DischargeSum = (ushort)dsum;
                                 break;
                             case 0x0091:
-                                ushort cellCnt = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort cellCnt = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.CellCount = (ushort)cellCnt;
                                 break;
 
                             case 0x0092:
-                                ushort maxCellVal = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort maxCellVal = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.MaxCellVal = (ushort)maxCellVal;
                                 break;
                             case 0x0093:
-                                ushort minCellVal = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort minCellVal = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.MinCellVal = (ushort)minCellVal;
                                 break;
                             case 0x0094:
-                                ushort tempCnt = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                ushort tempCnt = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.TempCount = (ushort)tempCnt;
                                 break;
                             case 0x0095:
-                                ushort maxTem = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
-                                ci.MaxTempVal = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]) * 0.1;
+                                ushort maxTem = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                                ci.MaxTempVal = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]) * 0.1;
                                 break;
                             case 0x0096:
-                                ushort minTem = (ushort)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
-                                ci.MinTempVal = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]) * 0.1;
+                                ushort minTem = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
+                                ci.MinTempVal = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]) * 0.1;
                                 break;
                             case 0x0097:
-                                short mosTemp = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                short mosTemp = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.MosTemperature = (double?)mosTemp * 0.1;
                                 break;
                             case 0x0098:
-                                short envTemp = (short)((entity.Datas[temp0] << 8) + entity.Datas[tempIndex]);
+                                short envTemp = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.EnvironmentTemperature = (double?)envTemp * 0.1;
                                 break;
                         }

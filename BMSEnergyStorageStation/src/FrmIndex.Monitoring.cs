@@ -28,11 +28,11 @@ namespace BMSEnergyStorageStation {
             _monitorCount = 0;
             _isFirstStartMonitor = true;
             // A missing or invalid setting leaves the value at 0.
-            ushort.TryParse(System.Configuration.ConfigurationManager.AppSettings["start"] ?? "", out _startAddrCongfig);
+            ushort.TryParse(System.Configuration.ConfigurationManager.AppSettings["start"] ?? "", out _startAddrConfig);
             byte.TryParse(System.Configuration.ConfigurationManager.AppSettings["cNum"] ?? "", out _registerCountConfig);
             MonitorSenderInfo.CmdType = CmdType.Monitor;
             MonitorSenderInfo.Cmd = 0x03;
-            MonitorSenderInfo.RegisterStartAddress = _startAddrCongfig;
+            MonitorSenderInfo.RegisterStartAddress = _startAddrConfig;
             MonitorSenderInfo.RegisterNum = _registerCountConfig;
         }
         /// <summary>
@@ -242,7 +242,7 @@ namespace BMSEnergyStorageStation {
                 // Resets to part 1 with the configured register range, because the previous pass
                 // left part 2's values (256/120) in MonitorSenderInfo.
                 MonitorSenderInfo.PartIndex = 1;
-                MonitorSenderInfo.RegisterStartAddress = _startAddrCongfig;
+                MonitorSenderInfo.RegisterStartAddress = _startAddrConfig;
                 MonitorSenderInfo.RegisterNum = _registerCountConfig;
                 // MonitorChangeToAddr is the address chosen for this pass. It is moved forward in
                 // the finally block, so the change of address takes effect here on the next call.
@@ -361,7 +361,7 @@ namespace BMSEnergyStorageStation {
             if (sendInfo.CmdType == CmdType.Monitor) {// 监控指令
                 _serialPortSendInfo.IsMonitorRecFinished = RequestResult.Reqesting;
             } else {// 手动请求指令
-                _serialPortSendInfo.IsManuallyAnalysisFinshed = RequestResult.Reqesting;
+                _serialPortSendInfo.IsManuallyAnalysisFinished = RequestResult.Reqesting;
             }
             try {
                 // 数据发送
@@ -606,19 +606,19 @@ namespace BMSEnergyStorageStation {
                 if (!_isAutoSave || rows.Count == 0) return;
                 // Starts a new table on the first save of each day. The name is the date and time
                 // it was created.
-                if (!_atuoSaveTableName.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"))) {
-                    _atuoSaveTableName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                if (!_autoSaveTableName.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"))) {
+                    _autoSaveTableName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 }
-                SQLiteHelper sqliteHelper = new SQLiteHelper(_atuoSaveTableName);
+                SQLiteHelper sqliteHelper = new SQLiteHelper(_autoSaveTableName);
                 int rst = sqliteHelper.SaveData(rows);
                 // A negative result starts a fresh table and resets the row count.
                 if (rst < 0) {
-                    _atuoSaveTableName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    _autoSaveTableName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     _totalRecordRowCount = 0;
-                    CommonMethod.SetControlText(lblRealSaveTbName, _atuoSaveTableName + $"({_totalRecordRowCount})");
+                    CommonMethod.SetControlText(lblRealSaveTbName, _autoSaveTableName + $"({_totalRecordRowCount})");
                 } else {
                     _totalRecordRowCount += rst;
-                    CommonMethod.SetControlText(lblRealSaveTbName, _atuoSaveTableName + $"({_totalRecordRowCount})");
+                    CommonMethod.SetControlText(lblRealSaveTbName, _autoSaveTableName + $"({_totalRecordRowCount})");
                 }
             } catch (Exception ex) {
                 _log.WriteErrorLog(ex.Message, ex);
@@ -760,7 +760,7 @@ namespace BMSEnergyStorageStation {
         /// </summary>
         private void chk_DisPlayRealTimeData_CheckedChanged(object sender, EventArgs e) {
             _isDisplayRealData = chk_DisPlayRealTimeData.Checked;
-            _realTimeColledInfoQue.Clear();
+            _realTimeCollectedInfoQue.Clear();
         }
         /// <summary>
         /// 是否自动保存实时数据
@@ -769,7 +769,7 @@ namespace BMSEnergyStorageStation {
             lblRealSaveTbName.Text = "";
             if (chk_AutoSave.Checked) {
                 // 实时数据导出但未点击导出按钮
-                _atuoSaveTableName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                _autoSaveTableName = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 // Turning auto-save on starts a new table and discards queued rows that were never
                 // saved.
                 _totalRecordRowCount = 0;
@@ -787,7 +787,7 @@ namespace BMSEnergyStorageStation {
         /// 打开保存表格【实时数据】
         /// </summary>
         private void btn_SaveRealTimeData_Click(object sender, EventArgs e) {
-            SaveTableToExcel(_atuoSaveTableName);
+            SaveTableToExcel(_autoSaveTableName);
         }
         private void btnExportHistory_Click(object sender, EventArgs e) {
             SaveTableToExcel(lstTableNames.SelectedItem + "");
@@ -866,7 +866,7 @@ namespace BMSEnergyStorageStation {
                     try {
                         response = SerialPortPortSend(sendInfo, 2000);
                     } finally {
-                        Thread.Sleep(DefautlWaitTime);
+                        Thread.Sleep(DefaultWaitTime);
                         MonitorContinue();
                     }
                     if (response.Result != RequestResult.Success) break;

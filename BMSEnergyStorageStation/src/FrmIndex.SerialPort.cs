@@ -126,16 +126,16 @@ namespace BMSEnergyStorageStation
                             }
                             // Address, command, count and two checksum bytes add 5 to the data
                             // length, so 10 registers need 25 bytes.
-                            var ficientLen = registerLength + 5;
-                            if (_surplusBytes.Length < ficientLen)
+                            var frameLength = registerLength + 5;
+                            if (_surplusBytes.Length < frameLength)
                             {
                                 return;
                             }
                             var newlist = new List<byte>();
                             newlist.AddRange(_surplusBytes);
-                            // Only the first ficientLen bytes are checked and queued; any trailing
+                            // Only the first frameLength bytes are checked and queued; any trailing
                             // bytes are ignored for this reply.
-                            var rangelist = newlist.GetRange(0, ficientLen);
+                            var rangelist = newlist.GetRange(0, frameLength);
                             var bytes = rangelist.ToArray();
                             var crcRec = (ushort)(rangelist[rangelist.Count - 2] + (rangelist[rangelist.Count - 1] << 8));
                             var crcFlg = crcRec == CommonMethod.GetCRC16_Calc(bytes, (ushort)(rangelist.Count - 2));
@@ -269,8 +269,8 @@ namespace BMSEnergyStorageStation
             // Marshals to the UI thread when called from a worker thread before moving tab pages.
             if (tabControl1.InvokeRequired)
             {
-                SelectTabPageCallBack caMonitPassword = new SelectTabPageCallBack(LoadParamsSettingPage);
-                tabControl1.Invoke(caMonitPassword);
+                SelectTabPageCallBack callBack = new SelectTabPageCallBack(LoadParamsSettingPage);
+                tabControl1.Invoke(callBack);
             }
             else
             {

@@ -237,7 +237,7 @@ namespace BMSEnergyStorageStation
                     continue;
                 }
                 //校验小数点后位数
-                bool checkNumDivBy0 = true;
+                bool isPointValid = true;
                 // Counts the digits after the last dot against the allowed point value. Trailing
                 // zeros count: with point 1, "1.50" is rejected. An all-zero fraction such as
                 // "1.000" is always accepted.
@@ -249,10 +249,10 @@ namespace BMSEnergyStorageStation
                     double.TryParse("0." + _str, out _num);
                     if (_num > 0 && _str.Length > ParamRangeDic[tbName].point)
                     {
-                        checkNumDivBy0 = false;
+                        isPointValid = false;
                     }
                 }
-                if (!checkNumDivBy0)
+                if (!isPointValid)
                 {
                     ctrl[0].BackColor = Color.Red;
                     ckRange = false;
@@ -569,9 +569,9 @@ namespace BMSEnergyStorageStation
 
         public void RangeTextBox_MouseMove(object sender, MouseEventArgs e)
         {
-            Control _this = sender as Control;
-            if (_this == null) return;
-            string ctrlName = _this.Name;
+            Control box = sender as Control;
+            if (box == null) return;
+            string ctrlName = box.Name;
             if (!ParamRangeDic.ContainsKey(ctrlName)) return;
             // The tooltip text comes from the language pack. It takes the min string, the max
             // string and the decimal places as {0}, {1} and {2}.
@@ -592,7 +592,7 @@ namespace BMSEnergyStorageStation
                 _toolTip1.IsBalloon = false;//提示框是否是气球框
                 _toolTip1.UseFading = true;//是否淡入淡出;
             }
-            _toolTip1.Show(tip, _this, new Point(_x, e.Y + 5));
+            _toolTip1.Show(tip, box, new Point(_x, e.Y + 5));
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace BMSEnergyStorageStation
         /// Static, so the start address and register count are shared by every FrmIndex instance,
         /// not held per form.
         /// </summary>
-        private static ushort _startAddrCongfig;
+        private static ushort _startAddrConfig;
         /// <summary>
         /// Held as a byte, so the register count can only be 0 to 255.
         /// </summary>
@@ -86,7 +86,7 @@ namespace BMSEnergyStorageStation
         /// A shared default wait, as a count in the units of the calls that use it, such as
         /// milliseconds.
         /// </summary>
-        private const int DefautlWaitTime = 50;
+        private const int DefaultWaitTime = 50;
 
         #region 监控添加参数列表
         /// <summary>
@@ -168,9 +168,9 @@ namespace BMSEnergyStorageStation
             { ListViewDataType.Store, new ListViewData() }
         };
         private readonly Queue<Dictionary<double, string>> _realRowsToSaveQue = new Queue<Dictionary<double, string>>();
-        private readonly Queue<CollectedInfo> _realTimeColledInfoQue = new Queue<CollectedInfo>();
+        private readonly Queue<CollectedInfo> _realTimeCollectedInfoQue = new Queue<CollectedInfo>();
         private bool _isDisplayRealData;
-        private string _atuoSaveTableName = "";
+        private string _autoSaveTableName = "";
         private readonly DataGridViewCellStyle _realDataGvwContentCellStyle = new DataGridViewCellStyle();
         private const int ToListViewInterval = 500;
         private readonly string _realTimeDataSavePathPrefix = AppDomain.CurrentDomain.BaseDirectory + "Config\\RealData\\{0}_";

@@ -80,12 +80,12 @@ namespace BMSEnergyStorageStation
                     //首先找到所选择的语言相应的列号（在第几列）
                     int targetColumnIndex = -1;
 
-                    NPOI.SS.UserModel.IRow rowStudent = ws.GetRow(languageSettingRowIndex);
-                    int lastCell = rowStudent.LastCellNum;
+                    NPOI.SS.UserModel.IRow headerRow = ws.GetRow(languageSettingRowIndex);
+                    int lastCell = headerRow.LastCellNum;
 
                     for (int i = 0; i < lastCell; i++)
                     {
-                        NPOI.SS.UserModel.ICell cell = rowStudent.GetCell(i);
+                        NPOI.SS.UserModel.ICell cell = headerRow.GetCell(i);
 
                         if (cell == null) continue;
 

@@ -36,7 +36,7 @@ namespace BMSEnergyStorageStation.Model
 
         public EnumObj.RequestResult IsMonitorRecFinished { get; set; }
 
-        public EnumObj.RequestResult IsManuallyAnalysisFinshed { get; set; }
+        public EnumObj.RequestResult IsManuallyAnalysisFinished { get; set; }
 
         /// <summary>
         /// 异常应答的功能码：请求功能码加0x80

@@ -45,7 +45,7 @@ namespace BMSEnergyStorageStation.Model
         public Dictionary<int, double> CellVoltDic { get; set; }
         public Dictionary<int, double> CellTempDic { get; set; }
         public double PackCurrent { get; set; } // pack总电流
-        public double PackVotage { get; set; }// 总电压
+        public double PackVoltage { get; set; }// 总电压
         public double RemainCapacity { get; set; } // 剩余容量
         public double FullCapacity { get; set; } // 满容量
         public ushort Cycle { get; set; } // 循环次数
