@@ -659,10 +659,10 @@ namespace BMSEnergyStorageStation
                 _value = ptr[index];
                 // Low nibble of the byte combined with the current CRC selects the table entry.
                 // Masking with 0xF keeps the index inside 0..15.
-                crc16 = (UInt32)(CRC16[(_value ^ crc16) & 0xF] ^ (crc16 >> 4));
+                crc16 = CRC16[(_value ^ crc16) & 0xF] ^ (crc16 >> 4);
                 // High nibble is processed second, against the CRC already updated by the low
                 // nibble, so swapping these two lines changes every result.
-                crc16 = (UInt32)(CRC16[((_value >> 4) ^ crc16) & 0xF] ^ (crc16 >> 4));
+                crc16 = CRC16[((_value >> 4) ^ crc16) & 0xF] ^ (crc16 >> 4);
             }
             return crc16;
         }

@@ -10,8 +10,6 @@ using System.Windows.Forms;
 using BMS.Entity;
 using DevComponents.DotNetBar.Controls;
 using BMS_CANBUS.Agreements;
-using System.Threading;
-using System.IO.Ports;
 using BMSEnergyStorageStation.Model;
 
 namespace BMSEnergyStorageStation
@@ -373,7 +371,7 @@ namespace BMSEnergyStorageStation
             if (funCode == 0x03)
             {
                 byte registerByteCnt = entity.Datas[index++]; //寄存器数据字节数
-                byte registerCnt = (byte)((int)registerByteCnt / 2);//寄存器数量
+                byte registerCnt = (byte)(registerByteCnt / 2);//寄存器数量
 
                 int indexHi = 0;
                 int indexLw = 0;
@@ -381,7 +379,7 @@ namespace BMSEnergyStorageStation
                 // parts must arrive in order, and part 1 must come before any other part.
                 if (entity.PartIndex == 1)
                 {
-                    ci = new BMSEnergyStorageStation.Model.CollectedInfo
+                    ci = new CollectedInfo
                     {
                         Address = addr1,
                         FailTimes = 0,
@@ -556,35 +554,35 @@ namespace BMSEnergyStorageStation
                         {
                             case 0x0080:
                                 short current = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.Current = (double)current * 0.01;
+                                ci.Current = current * 0.01;
                                 break;
                             case 0x0081:
                                 ushort volt = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.Voltage = (double)volt * 0.01;
+                                ci.Voltage = volt * 0.01;
                                 break;
                             case 0x0082:
                                 ushort soc = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.Soc = (ushort)soc;
+                                ci.Soc = soc;
                                 break;
                             case 0x0083:
                                 ushort soh = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.Soh = (ushort)soh;
+                                ci.Soh = soh;
                                 break;
                             case 0x0084:
                                 ushort residualCapacity = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.RemainingCapacity = (double)residualCapacity * 0.01;
+                                ci.RemainingCapacity = residualCapacity * 0.01;
                                 break;
                             case 0x0085:
                                 ushort totalCapacity = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.FullChargedCapacity = (double)totalCapacity * 0.01;
+                                ci.FullChargedCapacity = totalCapacity * 0.01;
                                 break;
                             case 0x0086:
                                 ushort desCap = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.DesignCapacity = (double)desCap * 0.01;
+                                ci.DesignCapacity = desCap * 0.01;
                                 break;
                             case 0x0087:
                                 ushort cycleCount = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.CycleCount = (ushort)cycleCount;
+                                ci.CycleCount = cycleCount;
                                 break;
 
                             case 0x0089://告警信息
@@ -612,35 +610,33 @@ namespace BMSEnergyStorageStation
                                 break;
                             case 0x008e:
                                 ushort csum = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.ChargeSum = (ushort)csum;
+                                ci.ChargeSum = csum;
                                 break;
                             case 0x008f:
                                 ushort dsum = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.DischargeSum = (ushort)dsum;
+                                ci.DischargeSum = dsum;
                                 break;
                             case 0x0091:
                                 ushort cellCnt = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.CellCount = (ushort)cellCnt;
+                                ci.CellCount = cellCnt;
                                 break;
 
                             case 0x0092:
                                 ushort maxCellVal = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.MaxCellVal = (ushort)maxCellVal;
+                                ci.MaxCellVal = maxCellVal;
                                 break;
                             case 0x0093:
                                 ushort minCellVal = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.MinCellVal = (ushort)minCellVal;
+                                ci.MinCellVal = minCellVal;
                                 break;
                             case 0x0094:
                                 ushort tempCnt = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
-                                ci.TempCount = (ushort)tempCnt;
+                                ci.TempCount = tempCnt;
                                 break;
                             case 0x0095:
-                                ushort maxTem = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.MaxTempVal = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]) * 0.1;
                                 break;
                             case 0x0096:
-                                ushort minTem = (ushort)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]);
                                 ci.MinTempVal = (short)((entity.Datas[indexHi] << 8) + entity.Datas[indexLw]) * 0.1;
                                 break;
                             case 0x0097:
@@ -672,11 +668,11 @@ namespace BMSEnergyStorageStation
             if (ci.Isfinished_one && ci.Isfinished_two)
             {
                 //数据采集完成 可以提交数据了
-                BMSEnergyStorageStation.Model.CollectedInfo info = (BMSEnergyStorageStation.Model.CollectedInfo)ObjectCopy.Copy(ci);
+                CollectedInfo info = (CollectedInfo)ObjectCopy.Copy(ci);
 
-                BMSEnergyStorageStation.Model.CollectedInfo _info = (BMSEnergyStorageStation.Model.CollectedInfo)ObjectCopy.Copy(ci);
-                _info.CommStatus = EnumObj.CommunicationStatus.Normal;
-                _collectedInfoDic[ci.Address] = _info;
+                CollectedInfo liveInfo = (CollectedInfo)ObjectCopy.Copy(ci);
+                liveInfo.CommStatus = EnumObj.CommunicationStatus.Normal;
+                _collectedInfoDic[ci.Address] = liveInfo;
                 if (!SaveTimeDic.ContainsKey(ci.Address))
                     SaveTimeDic.Add(ci.Address, DateTime.Now.AddMinutes(-1));
 
@@ -773,7 +769,7 @@ namespace BMSEnergyStorageStation
         /// <param name="address"></param>
         private void ShowMonitorDataToUi(byte address)
         {
-            BMSEnergyStorageStation.Model.CollectedInfo cInfo = _collectedInfoDic[address];
+            CollectedInfo cInfo = _collectedInfoDic[address];
             //无效地址
             bool isValid = cInfo.CommStatus == EnumObj.CommunicationStatus.Normal;
             try

@@ -236,8 +236,6 @@ namespace BMSEnergyStorageStation {
             MonitorPauseEvent.WaitOne();
             // 响应信息的初始化
             ResponseInfo result = new ResponseInfo();
-            // 当前指令的发起时间
-            DateTime now = DateTime.Now;
             try {
                 // Resets to part 1 with the configured register range, because the previous pass
                 // left part 2's values (256/120) in MonitorSenderInfo.
@@ -248,7 +246,6 @@ namespace BMSEnergyStorageStation {
                 // the finally block, so the change of address takes effect here on the next call.
                 if (MonitorSenderInfo.ControllerAddress != MonitorSenderInfo.MonitorChangeToAddr)
                     MonitorSenderInfo.ControllerAddress = MonitorSenderInfo.MonitorChangeToAddr;
-                now = DateTime.Now;
                 while (true) {
                     if (!IsBtnOpened || !IsMonitorStarted || IsMonitorPause) return;
                     // Returns early when the port is closed, monitoring stops or a pause is set,
@@ -535,10 +532,7 @@ namespace BMSEnergyStorageStation {
                     row.Add(colIndex, val);
                 }
             }
-            var tempDic = new Dictionary<double, string>();
-
             // The same dictionary instance goes to both the display queue and the save queue.
-            tempDic = row;
             if (_isDisplayRealData) {
                 lock (_listViewData[EnumObj.ListViewDataType.RealTime]._rowsQue) {
                     ViewRow viewRow = new ViewRow {
@@ -550,7 +544,7 @@ namespace BMSEnergyStorageStation {
             }
             if (_isAutoSave) {
                 lock (_realRowsToSaveQue) {
-                    _realRowsToSaveQue.Enqueue(tempDic);
+                    _realRowsToSaveQue.Enqueue(row);
                 }
             }
         }
