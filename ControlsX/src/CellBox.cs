@@ -122,18 +122,18 @@ namespace ControlsX
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
-            this.tableLayoutPanel1.Size = new Size(0x47, 0xee);
+            this.tableLayoutPanel1.Size = new Size(71, 238);
             this.tableLayoutPanel1.TabIndex = 0;
             this.tableLayoutPanel1.Resize += new EventHandler(this.tableLayoutPanel1_Resize);
             this.lblCellVal.Anchor = AnchorStyles.Bottom;
             this.lblCellVal.AutoSize = true;
             this.lblCellVal.BackColor = Color.Transparent;
-            this.lblCellVal.Font = new Font("微软雅黑", 11f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.lblCellVal.Font = new Font("微软雅黑", 11f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblCellVal.ForeColor = Color.White;
-            this.lblCellVal.Location = new Point(0x1a, 0);
+            this.lblCellVal.Location = new Point(26, 0);
             this.lblCellVal.Margin = new Padding(0);
             this.lblCellVal.Name = "lblCellVal";
-            this.lblCellVal.Size = new Size(0x12, 0x13);
+            this.lblCellVal.Size = new Size(18, 19);
             this.lblCellVal.TabIndex = 3;
             this.lblCellVal.Text = "0";
             this.lblCellVal.TextAlign = ContentAlignment.BottomCenter;
@@ -145,7 +145,7 @@ namespace ControlsX
             this.tbpnlBody.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
             this.tbpnlBody.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 1f));
             this.tbpnlBody.Controls.Add(this.picFill, 1, 2);
-            this.tbpnlBody.Location = new Point(3, 0x13);
+            this.tbpnlBody.Location = new Point(3, 19);
             this.tbpnlBody.Margin = new Padding(3, 0, 3, 0);
             this.tbpnlBody.Name = "tbpnlBody";
             this.tbpnlBody.RowCount = 4;
@@ -153,38 +153,38 @@ namespace ControlsX
             this.tbpnlBody.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             this.tbpnlBody.RowStyles.Add(new RowStyle(SizeType.Percent));
             this.tbpnlBody.RowStyles.Add(new RowStyle(SizeType.Absolute, 6f));
-            this.tbpnlBody.Size = new Size(0x41, 0xc7);
+            this.tbpnlBody.Size = new Size(65, 199);
             this.tbpnlBody.TabIndex = 0;
             this.picFill.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.picFill.Image = Resources.cell_blue;
-            this.picFill.Location = new Point(1, 0xc1);
+            this.picFill.Location = new Point(1, 193);
             this.picFill.Margin = new Padding(0);
             this.picFill.Name = "picFill";
-            this.picFill.Size = new Size(0x3f, 1);
+            this.picFill.Size = new Size(63, 1);
             this.picFill.SizeMode = PictureBoxSizeMode.StretchImage;
             this.picFill.TabIndex = 1;
             this.picFill.TabStop = false;
             this.lblCellIndex.Anchor = AnchorStyles.Top;
             this.lblCellIndex.AutoSize = true;
             this.lblCellIndex.BackColor = Color.Transparent;
-            this.lblCellIndex.Font = new Font("宋体", 11f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.lblCellIndex.Font = new Font("宋体", 11f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblCellIndex.ForeColor = Color.White;
-            this.lblCellIndex.Location = new Point(0x12, 0xda);
+            this.lblCellIndex.Location = new Point(18, 218);
             this.lblCellIndex.Margin = new Padding(1, 0, 1, 0);
             this.lblCellIndex.Name = "lblCellIndex";
-            this.lblCellIndex.Size = new Size(0x22, 15);
+            this.lblCellIndex.Size = new Size(34, 15);
             this.lblCellIndex.TabIndex = 4;
             this.lblCellIndex.Text = "888";
             this.lblCellIndex.TextAlign = ContentAlignment.MiddleCenter;
             this.lblBalance.Anchor = AnchorStyles.Top;
             this.lblBalance.AutoSize = true;
             this.lblBalance.BackColor = Color.DodgerBlue;
-            this.lblBalance.Font = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.lblBalance.Font = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.lblBalance.ForeColor = Color.Aqua;
-            this.lblBalance.Location = new Point(0x17, 0x67);
+            this.lblBalance.Location = new Point(23, 103);
             this.lblBalance.Margin = new Padding(0);
             this.lblBalance.Name = "lblBalance";
-            this.lblBalance.Size = new Size(0x1a, 0x10);
+            this.lblBalance.Size = new Size(26, 16);
             this.lblBalance.TabIndex = 5;
             this.lblBalance.Text = "BL";
             this.lblBalance.TextAlign = ContentAlignment.MiddleCenter;
@@ -195,7 +195,7 @@ namespace ControlsX
             base.Controls.Add(this.lblBalance);
             base.Controls.Add(this.tableLayoutPanel1);
             base.Name = "CellBox";
-            base.Size = new Size(0x48, 0xee);
+            base.Size = new Size(72, 238);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             this.tbpnlBody.ResumeLayout(false);
@@ -289,26 +289,25 @@ namespace ControlsX
                 }
                 // Example: value 3700 with total 5000 gives 74, so row 1 gets 26% and the fill row
                 // gets 74%.
-                int num = (int) ((value / total) * 100.0);
+                int percent = (int) ((value / total) * 100.0);
                 // The cap at 97 keeps at least 3% for the empty part above the fill.
-                if (num > 0x61)
+                if (percent > 97)
                 {
-                    num = 0x61;
+                    percent = 97;
                 }
                 // Any result under 3, including one from a negative value, hides the bar but keeps
                 // a 3% row, so the layout split stays valid.
-                if (num < 3)
+                if (percent < 3)
                 {
-                    num = 3;
+                    percent = 3;
                     this.picFill.Visible = false;
                 }
                 else
                 {
                     this.picFill.Visible = true;
                 }
-                int num2 = 100 - num;
-                this.tbpnlBody.RowStyles[1] = new RowStyle(SizeType.Percent, (float) num2);
-                this.tbpnlBody.RowStyles[2] = new RowStyle(SizeType.Percent, (float) num);
+                this.tbpnlBody.RowStyles[1] = new RowStyle(SizeType.Percent, 100 - percent);
+                this.tbpnlBody.RowStyles[2] = new RowStyle(SizeType.Percent, percent);
             }
         }
 
