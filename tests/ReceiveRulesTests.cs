@@ -61,7 +61,7 @@ namespace Tests
                 }
             });
             device.Start();
-            var response = (ResponseInfo)App.Call("SerialPortPortSend", request, 1000);
+            var response = (ResponseInfo)App.Call("SerialPortSend", request, 1000);
             device.Join(5000);
             return response;
         }

@@ -618,7 +618,7 @@ namespace BMSEnergyStorageStation
                     // before the manual frame is sent.
                     Thread.Sleep(800);
                 }
-                var response = SerialPortPortSend(sendInfo, waitTime);
+                var response = SerialPortSend(sendInfo, waitTime);
                 if (response.Result == RequestResult.Success)
                 {
                     // A Success result can still carry an error text set by the response parser,

@@ -251,7 +251,7 @@ namespace BMSEnergyStorageStation {
                     // Returns early when the port is closed, monitoring stops or a pause is set,
                     // both before and after the blocking send. This lets MonitorPause end the loop
                     // without waiting for another address to be polled.
-                    result = SerialPortPortSend(MonitorSenderInfo, 0);
+                    result = SerialPortSend(MonitorSenderInfo, 0);
                     if (!IsBtnOpened || !IsMonitorStarted || IsMonitorPause) return;
                     if (result.Result == RequestResult.Success) {
                         // Each address is read in two parts. Part 1 uses the configured start
@@ -338,17 +338,11 @@ namespace BMSEnergyStorageStation {
         /// <param name="sendInfo">要发送的指令</param>
         /// <param name="waitTime">等待时间 0-说明是采集指令 非0-对应的超时时间</param>
         /// <returns>响应指令</returns>
-        public ResponseInfo SerialPortPortSend(SenderInfo sendInfo, int waitTime) {
+        public ResponseInfo SerialPortSend(SenderInfo sendInfo, int waitTime) {
             // All sends share this field, and the receive side reads it. It points at the caller's
             // object, so the flags set below also change sendInfo.
-            _serialPortSendInfo = new SenderInfo();
             _serialPortSendInfo = sendInfo;
-            _serialPortSendInfo.FrameIndex = sendInfo.FrameIndex;
             _serialPortSendInfo.HasRecFirstByte = false;
-            _serialPortSendInfo.PartIndex = sendInfo.PartIndex;
-            _serialPortSendInfo.CmdName = sendInfo.CmdName;
-            _serialPortSendInfo.RegisterStartAddress = sendInfo.RegisterStartAddress;
-            _serialPortSendInfo.contentStartAt_ofUpdate = sendInfo.contentStartAt_ofUpdate;
             _serialPortSendInfo.CmdTime = DateTime.Now;
             _serialPortSendInfo.CmdTimeStr = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // Clears leftover bytes from the previous reply so they are not joined to this
@@ -858,7 +852,7 @@ namespace BMSEnergyStorageStation {
                     ResponseInfo response;
                     MonitorPause();
                     try {
-                        response = SerialPortPortSend(sendInfo, 2000);
+                        response = SerialPortSend(sendInfo, 2000);
                     } finally {
                         Thread.Sleep(DefaultWaitTime);
                         MonitorContinue();

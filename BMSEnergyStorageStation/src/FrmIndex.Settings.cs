@@ -116,9 +116,9 @@ namespace BMSEnergyStorageStation
                 BMS.Entity.Param param = new BMS.Entity.Param()
                 {
                     TxtName = name,
-                    minStr = node.Attributes["min"].Value ?? "", min = (min),
-                    maxStr = node.Attributes["max"].Value ?? "", max = (max),
-                    point = (point),
+                    minStr = node.Attributes["min"].Value ?? "", min = min,
+                    maxStr = node.Attributes["max"].Value ?? "", max = max,
+                    point = point,
                     Text = node.Attributes["Text"].Value,
                 };
                 // When a name appears twice, the first entry wins and later ones are ignored.

@@ -176,14 +176,7 @@ namespace BMSEnergyStorageStation
 
                     if (ID > 0 || control is DataGridView)//说明是语言包中的  id，不进行转换
                     {
-                        if (control is DataGridView)
-                        {
-                            GetLanguageText(ID, "", control);
-                        }
-                        else
-                        {
-                            GetLanguageText(ID, "", control);
-                        }
+                        GetLanguageText(ID, "", control);
                     }
                     else
                     {
@@ -258,7 +251,6 @@ namespace BMSEnergyStorageStation
                     DataGridView dv = ctrl as DataGridView;
                     if (dv.ColumnCount > 0)
                     {
-                        int n = 0;
                         foreach (DataGridViewColumn col in dv.Columns)
                         {
                             double.TryParse(Convert.ToString(col.Tag), out double cId);
@@ -276,7 +268,6 @@ namespace BMSEnergyStorageStation
                                     col.HeaderText = string.Format(GetLanguageText(901), cId - 900);
                                 }
                             }
-                            n += 1;
                         }
                     }
                     return "";
