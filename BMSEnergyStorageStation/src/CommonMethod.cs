@@ -30,7 +30,7 @@ namespace BMSEnergyStorageStation
         private delegate void ComboBoxSelectedIndexCallback(ComboBox comboBox, int index);
         private delegate void SetChkCheckedCallback(CheckBox chk, bool isChecked);
         private delegate void ComboBoxCallback(TextBox comboBox, string value);
-        private delegate void ComboBoxSeletedItemCallback(ComboBox comboBox, string value);
+        private delegate void ComboBoxSelectedItemCallback(ComboBox comboBox, string value);
         private delegate void SetControlBackImgCallBack(Label ctrl, Image img);//设置控件背景图片
         public delegate void SetControlEnableCallBack(Control ctrl, bool enable);
         public delegate void SetControlVisibleCallBack(Control ctrl, bool enable);
@@ -783,7 +783,7 @@ namespace BMSEnergyStorageStation
         {
             if (comboBox.InvokeRequired)
             {
-                ComboBoxSeletedItemCallback d = SetComboBoxSelectedItem;
+                ComboBoxSelectedItemCallback d = SetComboBoxSelectedItem;
                 comboBox.Invoke(d, new object[] { comboBox, value });
             }
             else

@@ -87,12 +87,12 @@ namespace BMSEnergyStorageStation.Model
                 #region 查询所有表名
                 // Every table is checked; names that do not parse as a date are dropped along with
                 // tables older than 30 days.
-                var sql2 = "select name from sqlite_master where [type]='table';";
-                var cmd2 = new SQLiteCommand(sql2, m_dbConnection);
-                SQLiteDataReader reader2 = cmd2.ExecuteReader();
-                while (reader2.Read())
+                var sql = "select name from sqlite_master where [type]='table';";
+                var cmd = new SQLiteCommand(sql, m_dbConnection);
+                SQLiteDataReader reader = cmd.ExecuteReader();
+                while (reader.Read())
                 {
-                    var tableName = reader2["name"] + "";
+                    var tableName = reader["name"] + "";
                     DateTime tableDate;
                     if (!DateTime.TryParse(tableName, out tableDate))
                     {
@@ -112,7 +112,7 @@ namespace BMSEnergyStorageStation.Model
                         result.Add(tableName);
                     }
                 }
-                reader2.Close();
+                reader.Close();
 
                 #region 删除1月前的表名
                 // All drops are batched into a single command; it runs only after the reader is
