@@ -19,7 +19,7 @@ namespace BMSEnergyStorageStation
         {
             try
             {
-                int numBytes = bms_SerialPort.Read(_readData, 0, 1024);
+                int numBytes = bms_SerialPort.Read(_readData, 0, _readData.Length);
                 if (numBytes < 1) return;
                 byte[] data = new byte[numBytes];
                 Array.Copy(_readData, 0, data, 0, numBytes);
