@@ -273,25 +273,25 @@ namespace BMSEnergyStorageStation.Model
                 var lastDictionary = _rows[0];
                 foreach(var index in lastDictionary.Keys)
                 {
-                    var columType = "varchar(2000)";
+                    var columnType = "varchar(2000)";
                     // Key 601 is stored as datetime and key 602 as int; every other key is stored
                     // as text.
                     if (index == 601)
                     {
-                        columType = "datetime";
+                        columnType = "datetime";
                     }
                     else if (index == 602)
                     {
-                        columType = "int";
+                        columnType = "int";
                     }
-                    string tempIndex = $"[Column{index}]";
+                    string columnName = $"[Column{index}]";
                     // A double key such as 12.5 would give Column12.5, so the dot is turned into
                     // an underscore to get Column12_5.
-                    if (tempIndex.Contains("."))
+                    if (columnName.Contains("."))
                     {
-                        tempIndex = tempIndex.Replace(".", "_");
+                        columnName = columnName.Replace(".", "_");
                     }
-                    sql += tempIndex + $"  {columType},";
+                    sql += columnName + $"  {columnType},";
                 }
                 sql = sql.TrimEnd(',') + ");";
 
